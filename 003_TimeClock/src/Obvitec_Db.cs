@@ -518,8 +518,8 @@ namespace TimeClock
                         //阴历
                         int syear = 0, smonth = 0, sday = 0, year = 0, ymonth = 0, yday = 0;
                         bool IsLeapMonth = false, IsLeapMonth2 = false;
-                        ChinaDate.GetLunarFromDay(rusn_time.Year, rusn_time.Month, rusn_time.Day, ref syear, ref smonth, ref sday, ref IsLeapMonth);
-                        ChinaDate.GetLunarFromDay(state.dt_Now.Year, state.dt_Now.Month, state.dt_Now.Day, ref year, ref ymonth, ref yday, ref IsLeapMonth2);
+                        ChinaDate.GetLunarFromDay(rusn_time.Year, rusn_time.Month, rusn_time.Day, out syear, out smonth, out sday, out IsLeapMonth);
+                        ChinaDate.GetLunarFromDay(state.dt_Now.Year, state.dt_Now.Month, state.dt_Now.Day, out year, out ymonth, out yday, out IsLeapMonth2);
                         lapse = year - syear;
                         if (lapse < 0)
                             lapse = 0;

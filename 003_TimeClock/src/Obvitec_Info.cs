@@ -38,6 +38,11 @@ namespace TimeClock
         public static string UserDbFolder { get; set; } = Application.StartupPath + "\\UserDb";
 
         /// <summary>
+        /// The program's id: the name of its single-instance mutex and its section in Win.dat.
+        /// </summary>
+        public static string Soft_Id = "MyTimeClock";
+
+        /// <summary>
         /// 软件开启时间
         /// </summary>
         public static DateTime soft_startTime = DateTime.Now;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using quadaDex;
 using XPTable.Models;
 using XPTable.Editors;
-using XPTable.Renderers;
 
 namespace TimeClock.DbOp
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using quadaDex;
 using XPTable;
-using XPTable.Renderers;
 using XPTable.Models;
 using XPTable.Editors;
 
