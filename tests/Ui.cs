@@ -9,18 +9,59 @@ using System.Windows.Forms;
 
 static class Ui
 {
-    /// <summary>Runs the steps in turn, one per timer tick, each until it returns true.</summary>
+    /// <summary>
+    /// Runs the steps in turn, one per timer tick, each until it returns true. After 30 seconds it
+    /// gives up and cancels the open modal windows, so that the test ends and fails.
+    /// </summary>
     public static Timer Drive(params Func<bool>[] steps)
     {
         int i = 0;
+        DateTime limit = DateTime.Now.AddSeconds(30);
         Timer timer = new Timer { Interval = 50 };
         timer.Tick += (s, e) =>
         {
             if (i < steps.Length && steps[i]()) i++;
             if (i == steps.Length) timer.Stop();
+            else if (DateTime.Now > limit)
+            {
+                timer.Stop();
+                timer.Tag = "step " + (i + 1) + " of " + steps.Length + " did not happen";
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) f.DialogResult = DialogResult.Cancel;
+            }
         };
         timer.Start();
         return timer;
+    }
+
+    /// <summary>Runs the steps as Drive does and pumps the message loop until the last one is done, as the program's own loop would.</summary>
+    public static void Run(params Func<bool>[] steps)
+    {
+        Timer timer = Drive(steps);
+        while (timer.Enabled)
+        {
+            Application.DoEvents();
+            System.Threading.Thread.Sleep(10);
+        }
+        if (timer.Tag != null) throw new TimeoutException((string)timer.Tag);
+    }
+
+    /// <summary>A step that answers the open message box with this button and hands on its text.</summary>
+    public static Func<bool> Answer(string button, Action<string> seen = null)
+    {
+        return () =>
+        {
+            Form box = OpenForm(f => f.GetType().Name == "MessageBoxForm");
+            if (box == null) return false;
+            seen?.Invoke(Get<string>(box, "msgbox_text"));
+            return Click(f => f == box, button);
+        };
+    }
+
+    /// <summary>Calls a handler of the window after the current timer tick, since it may open a modal window.</summary>
+    public static bool Later(Control target, string handler)
+    {
+        target.BeginInvoke(new Action(() => Call(target, handler, target, EventArgs.Empty)));
+        return true;
     }
 
     public static Form OpenForm(Func<Form, bool> match)
