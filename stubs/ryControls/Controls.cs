@@ -16,14 +16,15 @@ namespace ryControls
         All
     }
 
-    /// <summary>A flat button filled with BaseColor.</summary>
+    /// <summary>A flat button filled with BaseColor, a dark slate blue unless set.</summary>
     public class ButtonEx : Button
     {
-        Color baseColor = SystemColors.Control;
+        Color baseColor;
 
         public ButtonEx()
         {
             FlatStyle = FlatStyle.Flat;
+            BaseColor = Color.FromArgb(51, 76, 95);
         }
 
         public Color BaseColor
@@ -33,8 +34,20 @@ namespace ryControls
         }
     }
 
+    /// <summary>A combo box that draws its own items when its DrawMode asks for it.</summary>
     public class RyComboBox : ComboBox
     {
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0)
+            {
+                Color color = (e.State & DrawItemState.Selected) != 0 ? SystemColors.HighlightText : ForeColor;
+                TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, color, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+            }
+            e.DrawFocusRectangle();
+            base.OnDrawItem(e);
+        }
     }
 
     public class DateTimePickerEX : DateTimePicker

@@ -116,6 +116,7 @@ public partial class FrmTip : Form
 
 	private void FrmTip_Load(object sender, EventArgs e)
 	{
+		timer1.Enabled = true;
 	}
 
 	private void timer1_Tick(object sender, EventArgs e)
