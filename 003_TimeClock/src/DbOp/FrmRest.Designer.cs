@@ -52,6 +52,7 @@ namespace TimeClock.DbOp
             this.BtnEnd.Name = "BtnEnd";
             this.BtnEnd.Size = new System.Drawing.Size(120, 36);
             this.BtnEnd.TabIndex = 0;
+            this.BtnEnd.Visible = false;
             this.BtnEnd.Text = "结束休息";
             this.BtnEnd.Click += new System.EventHandler(this.BtnEnd_Click);
             // 

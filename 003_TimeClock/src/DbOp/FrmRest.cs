@@ -9,13 +9,15 @@ namespace TimeClock.DbOp
 {
     /// <summary>
     /// 休息界面: covers one screen until the break ends. The window on the primary screen shows the
-    /// time left and plays the rest music; in 智能休息 (RestMode 1) it lets the user end the break
-    /// early, in 严格休息 (0) it cannot be closed. At the end every FrmRest closes and the countdown to
-    /// the next break starts again.
+    /// time left and plays the rest music. RestMode follows the choices FrmSetting offers: with 0
+    /// (休息一分钟后可手动解锁) the user may end the break once it has lasted a minute, with 1
+    /// (强制休息到结束) not. At the end every FrmRest closes and the countdown to the next break
+    /// starts again.
     /// </summary>
     public partial class FrmRest : Form
     {
-        readonly DateTime end;
+        readonly DateTime start = DateTime.Now, end;
+        readonly bool primary;
         readonly SoundPlay sound = new SoundPlay();
 
         public FrmRest(DateTime end, bool secondary)
@@ -23,8 +25,8 @@ namespace TimeClock.DbOp
             InitializeComponent();
             this.end = end;
             Opacity = Obvitec_Info.RestOpacity / 100.0;
-            LblTitle.Visible = LblTime.Visible = !secondary;
-            BtnEnd.Visible = !secondary && Obvitec_Info.RestMode == 1;
+            primary = !secondary;
+            LblTitle.Visible = LblTime.Visible = primary;
             ShowTime();
             timer1.Enabled = true;
             if (!secondary && Obvitec_Info.RestMusic_On) PlayMusic();
@@ -52,6 +54,7 @@ namespace TimeClock.DbOp
                 return;
             }
             LblTime.Text = "剩余 " + ((int)left.TotalMinutes).ToString("00") + ":" + left.Seconds.ToString("00");
+            BtnEnd.Visible = primary && Obvitec_Info.RestMode == 0 && DateTime.Now >= start.AddMinutes(1);
         }
 
         /// <summary>Ends the break: every FrmRest closes and the countdown starts again.</summary>
