@@ -26,13 +26,17 @@ namespace quadaDex
         {
             public bool PreFilterMessage(ref Message m)
             {
-                // WM_KEYFIRST..WM_KEYLAST and WM_MOUSEFIRST..WM_MOUSELAST
-                if ((m.Msg >= 0x100 && m.Msg <= 0x109) || (m.Msg >= 0x200 && m.Msg <= 0x20E)) lastInput = Environment.TickCount;
+                // Keys (WM_KEYFIRST..WM_KEYLAST), mouse buttons and wheel, and a mouse that moved: a
+                // WM_MOUSEMOVE also comes when a window appears under a mouse that stands still.
+                bool moved = m.Msg == 0x200 && Control.MousePosition != lastPosition;
+                if (moved || (m.Msg >= 0x100 && m.Msg <= 0x109) || (m.Msg >= 0x201 && m.Msg <= 0x20E)) lastInput = Environment.TickCount;
+                lastPosition = Control.MousePosition;
                 return false;
             }
         }
 
         static int lastInput = Environment.TickCount;
+        static System.Drawing.Point lastPosition = Control.MousePosition;
 
         static RySystem()
         {
