@@ -140,7 +140,6 @@ namespace quadaDex
     public static class Win32
     {
         public const int WM_NCCALCSIZE = 0x0083;
-        public const int WM_NCPAINT = 0x0085;
 
         public struct POINT
         {

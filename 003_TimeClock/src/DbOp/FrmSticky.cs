@@ -128,9 +128,8 @@ namespace TimeClock.DbOp
                 case Win32.WM_NCCALCSIZE:
                     processed = WmNcCalcSize(ref m);
                     break;
-                case Win32.WM_NCPAINT:
-                    processed = true;
-                    break;
+                // WM_NCPAINT goes on to the base: the borderless note has no frame to paint, and
+                // under Mono a swallowed WM_NCPAINT holds back every later WM_PAINT.
             }
             if (!processed)
                 base.WndProc(ref m);
