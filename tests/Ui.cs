@@ -11,7 +11,7 @@ static class Ui
 {
     /// <summary>
     /// Runs the steps in turn, one per timer tick, each until it returns true. After 30 seconds it
-    /// gives up and cancels the open modal windows, so that the test ends and fails.
+    /// gives up and closes the open windows, so that the test ends and fails.
     /// </summary>
     public static Timer Drive(params Func<bool>[] steps)
     {
@@ -26,7 +26,11 @@ static class Ui
             {
                 timer.Stop();
                 timer.Tag = "step " + (i + 1) + " of " + steps.Length + " did not happen";
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) f.DialogResult = DialogResult.Cancel;
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    f.DialogResult = DialogResult.Cancel;
+                    f.Close();
+                }
             }
         };
         timer.Start();
