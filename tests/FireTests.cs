@@ -49,13 +49,15 @@ public class FireTests
         int quiet = Tip("静默", minute, Action("NoAction"), "<Storage><Item id=\"Setting\" ExceptionType=\"0\" ExceptionCount=\"1\" ExType1=\"1\" ExStart1=\""
             + minute.AddHours(-1).ToString("yyyy-MM-dd HH:mm:ss") + "\" ExEnd1=\"" + minute.AddHours(1).ToString("yyyy-MM-dd HH:mm:ss") + "\" /></Storage>");
         Obvitec_Db.AddTip("喝水", "", minute, 1, "每天 10:00");
+        TestDb.Insert(Obvitec_Db.SQLConnStr, "Dingshi", "MsgTitle", "出发", "modtype", 2, "Interval", 1, "StartTime", minute.AddMinutes(5), "RunTimeStr", "出发的时间",
+            "Enabled", 1, "TipClose", 0, "TempTip", 0, "EarlierMinute", 5, "EarlierTipTime", minute, "NextTipTime", minute.AddMinutes(5), "SetXML", Action("NoAction"), "ExceptXML", "", "CustomShow", "");
         RyTimeClock clock = new RyTimeClock();
         try
         {
             Ui.Call(clock, "Timer1_Tick", null, EventArgs.Empty);
-            string[] shown = Application.OpenForms.OfType<FrmFullScreenTip>().Select(f => f.Text).OrderBy(t => t, StringComparer.Ordinal).ToArray();
-            Assert.Equal(new[] { "【开会的时间】的提醒", "【每天 10:00】推迟的提醒" }.OrderBy(t => t, StringComparer.Ordinal), shown);
-            DataTable rows = TestDb.Read("select id, TipClose from Dingshi order by id");
+            string[] shown = Application.OpenForms.OfType<FrmFullScreenTip>().Select(f => f.Text + " " + f.LblState.Text).OrderBy(t => t, StringComparer.Ordinal).ToArray();
+            Assert.Equal(new[] { "【开会的时间】的提醒 正常的提醒", "【每天 10:00】推迟的提醒 推迟的提醒", "【出发的时间】的提醒 提前【5分钟】的提醒" }.OrderBy(t => t, StringComparer.Ordinal), shown);
+            DataTable rows = TestDb.Read("select id, TipClose from Dingshi where modtype=3 order by id");
             Assert.Equal(new[] { once, quiet }, rows.Rows.Cast<DataRow>().Select(r => r["id"].ToInt()));
             Assert.All(rows.Rows.Cast<DataRow>(), r => Assert.Equal(1, r["TipClose"].ToInt()));
             for (int i = 0; i < 100 && !File.Exists(result); i++) Thread.Sleep(50);

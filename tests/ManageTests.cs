@@ -14,6 +14,7 @@ public class ManageTests
     public ManageTests()
     {
         TestDb.Fresh();
+        Obvitec_Db.SetSetting("TipGroup", "<Groups><Group key=\"work\" text=\"工作\" img=\"2\" /></Groups>");
     }
 
     static T F<T>(Form form, string name) => Ui.Get<T>(form, name);
@@ -60,7 +61,13 @@ public class ManageTests
                 birthday.CbbDay_y.SelectedIndex = 9;
                 return Ui.Click(f => f == birthday, "确定");
             },
-            () => Ui.OpenForm(f => f is FrmAddBirthDay) == null && Ui.Click(f => f == add, "确定"),
+            () =>
+            {
+                if (Ui.OpenForm(f => f is FrmAddBirthDay) != null) return false;
+                TreeView groups = F<TreeView>(add, "ctlTreeView1");
+                groups.SelectedNode = groups.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "工作");
+                return Ui.Click(f => f == add, "确定");
+            },
             () => Ui.OpenForm(f => f is FrmTimeAdd) == null,
         };
     }
@@ -74,6 +81,7 @@ public class ManageTests
             Ui.Run(AddWeekly(view));
             DataRow row = TestDb.Read("select * from Dingshi").Rows.Cast<DataRow>().Single();
             Assert.Equal("周会", row["MsgTitle"]);
+            Assert.Equal(";work;", row["GroupKey"]);
             Assert.Equal(4, row["modtype"].ToInt());
             Assert.Equal("每周 周一,周三 09:30", row["RunTimeStr"]);
             Assert.Equal(Obvitec_Db.GetNextTipTime2(row, DateTime.Now), row["NextTipTime"].ToDateTime());
@@ -102,12 +110,14 @@ public class ManageTests
             FrmTimeAdd edit = null;
             int periods = 0, shows = 0;
             bool monday = false;
+            string group = null;
             Ui.Run(() => Ui.Click(f => f == view, "修改"),
                 () =>
                 {
                     edit = Ui.OpenForm(f => f is FrmTimeAdd) as FrmTimeAdd;
                     if (edit == null) return false;
                     monday = F<CheckBox>(edit, "ChkW1").Checked;
+                    group = F<TreeView>(edit, "ctlTreeView1").SelectedNode.Text;
                     periods = F<Table>(edit, "table1").TableModel.Rows.Count;
                     shows = F<Table>(edit, "table_show").TableModel.Rows.Count;
                     F<ryControls.TextBoxEx2>(edit, "txtName").Text = "例会";
@@ -115,6 +125,7 @@ public class ManageTests
                 },
                 () => Ui.OpenForm(f => f is FrmTimeAdd) == null);
             Assert.True(monday);
+            Assert.Equal("工作", group);
             Assert.Equal(1, periods);
             Assert.Equal(1, shows);
             DataRow row = TestDb.Read("select * from Dingshi").Rows.Cast<DataRow>().Single();
