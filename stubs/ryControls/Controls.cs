@@ -16,7 +16,7 @@ namespace ryControls
         All
     }
 
-    /// <summary>A flat button filled with BaseColor, a dark slate blue unless set.</summary>
+    /// <summary>A flat button filled with BaseColor, a dark slate blue unless set, with white text.</summary>
     public class ButtonEx : Button
     {
         Color baseColor;
@@ -25,6 +25,7 @@ namespace ryControls
         {
             FlatStyle = FlatStyle.Flat;
             BaseColor = Color.FromArgb(51, 76, 95);
+            ForeColor = Color.White;
         }
 
         public Color BaseColor

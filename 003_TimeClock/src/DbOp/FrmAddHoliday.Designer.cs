@@ -158,7 +158,6 @@ namespace TimeClock.DbOp
             // 
             // BtnOK
             // 
-            this.BtnOK.ForeColor = System.Drawing.Color.White;
             this.BtnOK.Location = new System.Drawing.Point(204, 178);
             this.BtnOK.Name = "BtnOK";
             this.BtnOK.Size = new System.Drawing.Size(75, 28);
@@ -168,7 +167,6 @@ namespace TimeClock.DbOp
             // 
             // BtnCancel
             // 
-            this.BtnCancel.ForeColor = System.Drawing.Color.White;
             this.BtnCancel.Location = new System.Drawing.Point(285, 178);
             this.BtnCancel.Name = "BtnCancel";
             this.BtnCancel.Size = new System.Drawing.Size(75, 28);

@@ -41,7 +41,6 @@ namespace TimeClock.DbOp
             // 
             // BtnRestNow
             // 
-            this.BtnRestNow.ForeColor = System.Drawing.Color.White;
             this.BtnRestNow.Location = new System.Drawing.Point(12, 72);
             this.BtnRestNow.Name = "BtnRestNow";
             this.BtnRestNow.Size = new System.Drawing.Size(90, 28);
@@ -51,7 +50,6 @@ namespace TimeClock.DbOp
             // 
             // BtnDelay
             // 
-            this.BtnDelay.ForeColor = System.Drawing.Color.White;
             this.BtnDelay.Location = new System.Drawing.Point(110, 72);
             this.BtnDelay.Name = "BtnDelay";
             this.BtnDelay.Size = new System.Drawing.Size(90, 28);

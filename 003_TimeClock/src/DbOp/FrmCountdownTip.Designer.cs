@@ -42,7 +42,6 @@ namespace TimeClock.DbOp
             // BtnOK
             // 
             this.BtnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.BtnOK.ForeColor = System.Drawing.Color.White;
             this.BtnOK.Location = new System.Drawing.Point(64, 62);
             this.BtnOK.Name = "BtnOK";
             this.BtnOK.Size = new System.Drawing.Size(75, 28);
@@ -52,7 +51,6 @@ namespace TimeClock.DbOp
             // BtnCancel
             // 
             this.BtnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.BtnCancel.ForeColor = System.Drawing.Color.White;
             this.BtnCancel.Location = new System.Drawing.Point(145, 62);
             this.BtnCancel.Name = "BtnCancel";
             this.BtnCancel.Size = new System.Drawing.Size(75, 28);

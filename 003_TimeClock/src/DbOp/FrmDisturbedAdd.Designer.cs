@@ -137,7 +137,6 @@ namespace TimeClock.DbOp
             // 
             // BtnOK
             // 
-            this.BtnOK.ForeColor = System.Drawing.Color.White;
             this.BtnOK.Location = new System.Drawing.Point(194, 120);
             this.BtnOK.Name = "BtnOK";
             this.BtnOK.Size = new System.Drawing.Size(75, 28);
@@ -147,7 +146,6 @@ namespace TimeClock.DbOp
             // 
             // BtnCancel
             // 
-            this.BtnCancel.ForeColor = System.Drawing.Color.White;
             this.BtnCancel.Location = new System.Drawing.Point(275, 120);
             this.BtnCancel.Name = "BtnCancel";
             this.BtnCancel.Size = new System.Drawing.Size(75, 28);

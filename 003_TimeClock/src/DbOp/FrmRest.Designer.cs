@@ -47,7 +47,6 @@ namespace TimeClock.DbOp
             // 
             this.BtnEnd.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.BtnEnd.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(76)))), ((int)(((byte)(95)))));
-            this.BtnEnd.ForeColor = System.Drawing.Color.White;
             this.BtnEnd.Location = new System.Drawing.Point(340, 310);
             this.BtnEnd.Name = "BtnEnd";
             this.BtnEnd.Size = new System.Drawing.Size(120, 36);

@@ -61,7 +61,6 @@ namespace TimeClock.DbOp
             // 
             // BtnAdd
             // 
-            this.BtnAdd.ForeColor = System.Drawing.Color.White;
             this.BtnAdd.Location = new System.Drawing.Point(8, 8);
             this.BtnAdd.Name = "BtnAdd";
             this.BtnAdd.Size = new System.Drawing.Size(75, 28);
@@ -71,7 +70,6 @@ namespace TimeClock.DbOp
             // 
             // BtnEdit
             // 
-            this.BtnEdit.ForeColor = System.Drawing.Color.White;
             this.BtnEdit.Location = new System.Drawing.Point(89, 8);
             this.BtnEdit.Name = "BtnEdit";
             this.BtnEdit.Size = new System.Drawing.Size(75, 28);
@@ -81,7 +79,6 @@ namespace TimeClock.DbOp
             // 
             // BtnDel
             // 
-            this.BtnDel.ForeColor = System.Drawing.Color.White;
             this.BtnDel.Location = new System.Drawing.Point(170, 8);
             this.BtnDel.Name = "BtnDel";
             this.BtnDel.Size = new System.Drawing.Size(75, 28);
@@ -181,7 +178,6 @@ namespace TimeClock.DbOp
             // 
             // BtnHolidays
             // 
-            this.BtnHolidays.ForeColor = System.Drawing.Color.White;
             this.BtnHolidays.Location = new System.Drawing.Point(260, 204);
             this.BtnHolidays.Name = "BtnHolidays";
             this.BtnHolidays.Size = new System.Drawing.Size(100, 28);
