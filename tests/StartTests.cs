@@ -57,6 +57,23 @@ public class StartTests
     }
 
     [Fact]
+    public void AutoRunStartTicksItsTimersWhileHidden()
+    {
+        Frmmain main = new Frmmain(new[] { Custom.AutoRunPram });
+        bool? hiddenAtTick = null;
+        Ui.Get<Timer>(Ui.Get<RyTimeClock>(main, "ryTimeClock1"), "timer1").Tick += (s, e) =>
+        {
+            hiddenAtTick = !main.Visible;
+            main.Close();
+        };
+        using (new System.Threading.Timer(_ => { try { main.BeginInvoke(new Action(main.Close)); } catch (InvalidOperationException) { } }, null, 5000, -1))
+        {
+            Application.Run(main);
+        }
+        Assert.True(hiddenAtTick);
+    }
+
+    [Fact]
     public void ToDoLogListsNewestFirstThenTheCreation()
     {
         TestDb.Fresh();

@@ -31,6 +31,8 @@ namespace MyTimeClock
             {
                 startHidden = false;
                 CreateHandle();
+                // Loads the form without showing it: Mono ticks the timers only once the main form has loaded.
+                OnCreateControl();
                 value = false;
             }
             base.SetVisibleCore(value);
