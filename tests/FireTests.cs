@@ -42,7 +42,7 @@ public class FireTests
         string dir = Path.Combine(Path.GetTempPath(), "fire" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(dir);
         string script = Path.Combine(dir, "run.sh"), result = Path.Combine(dir, "args.txt");
-        File.WriteAllText(script, "#!/bin/sh\necho \"$@\" > \"" + result + "\"\n");
+        File.WriteAllText(script, "#!/bin/sh\necho \"$@\" >> \"" + result + "\"\n");
         Process.Start("chmod", "+x " + script).WaitForExit();
 
         int once = Tip("开会", minute, Action("OpenFile", script, "a b"));
@@ -50,7 +50,7 @@ public class FireTests
             + minute.AddHours(-1).ToString("yyyy-MM-dd HH:mm:ss") + "\" ExEnd1=\"" + minute.AddHours(1).ToString("yyyy-MM-dd HH:mm:ss") + "\" /></Storage>");
         Obvitec_Db.AddTip("喝水", "", minute, 1, "每天 10:00");
         TestDb.Insert(Obvitec_Db.SQLConnStr, "Dingshi", "MsgTitle", "出发", "modtype", 2, "Interval", 1, "StartTime", minute.AddMinutes(5), "RunTimeStr", "出发的时间",
-            "Enabled", 1, "TipClose", 0, "TempTip", 0, "EarlierMinute", 5, "EarlierTipTime", minute, "NextTipTime", minute.AddMinutes(5), "SetXML", Action("NoAction"), "ExceptXML", "", "CustomShow", "");
+            "Enabled", 1, "TipClose", 0, "TempTip", 0, "EarlierMinute", 5, "EarlierTipTime", minute, "NextTipTime", minute.AddMinutes(5), "SetXML", Action("OpenFile", script, "early"), "ExceptXML", "", "CustomShow", "");
         RyTimeClock clock = new RyTimeClock();
         try
         {

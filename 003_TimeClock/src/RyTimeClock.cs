@@ -767,8 +767,8 @@ namespace TimeClock
                                         sql.ExecuteNonQuery("delete from Dingshi where id=" + ti.id);
                                     }
 
-                                    //运行外置文件
-                                    if(tmp_run_file!="")
+                                    //运行外置文件(提前提醒不执行动作)
+                                    if(tmp_run_file!="" && (EarlierMinute==0 || dr["EarlierTipTime"].ToDateTime(DateTime.Now.AddYears(-10)) != dt_now_new))
                                     {
                                         if (ActionId == "Speaker")
                                         {
