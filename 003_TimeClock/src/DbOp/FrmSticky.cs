@@ -917,6 +917,7 @@ namespace TimeClock.DbOp
 
     private void TxtTitle_TextChanged(object sender, EventArgs e)
     {
+        this.Text = TxtTitle.Text;
         dt_change = DateTime.Now;
         if (!isChange)
             isChange = true;
