@@ -77,7 +77,11 @@ namespace quadaDex
         }
     }
 
-    /// <summary>Lets a borderless window be dragged by the given controls and, when Resizable, resized at its edges.</summary>
+    /// <summary>
+    /// Lets a borderless window be dragged by the given controls and, when Resizable, resized at its
+    /// lower-right corner; a resize begins and ends with WM_ENTERSIZEMOVE/WM_EXITSIZEMOVE, as
+    /// Windows sends them, so that the form raises ResizeBegin and ResizeEnd.
+    /// </summary>
     public class SuperForm
     {
         const int Edge = 6;
@@ -89,7 +93,12 @@ namespace quadaDex
         public SuperForm(Form form)
         {
             this.form = form;
-            form.MouseDown += (s, e) => { if (NearEdge(e.Location)) Begin(ref sizing); };
+            form.MouseDown += (s, e) =>
+            {
+                if (!NearEdge(e.Location)) return;
+                Begin(ref sizing);
+                Win32.SendMessage(form.Handle, 0x231, 0, 0);
+            };
             form.MouseMove += (s, e) =>
             {
                 if (sizing)
@@ -102,7 +111,12 @@ namespace quadaDex
                     form.Cursor = NearEdge(e.Location) ? Cursors.SizeNWSE : Cursors.Default;
                 }
             };
-            form.MouseUp += (s, e) => sizing = false;
+            form.MouseUp += (s, e) =>
+            {
+                if (!sizing) return;
+                sizing = false;
+                Win32.SendMessage(form.Handle, 0x232, 0, 0);
+            };
         }
 
         public bool Resizable { get; set; }
