@@ -54,6 +54,7 @@ namespace TimeClock.DbOp
                 return;
             }
             LblTime.Text = "剩余 " + ((int)left.TotalMinutes).ToString("00") + ":" + left.Seconds.ToString("00");
+            BtnEnd.Location = new System.Drawing.Point((ClientSize.Width - BtnEnd.Width) / 2, LblTime.Bottom + 30);
             BtnEnd.Visible = primary && Obvitec_Info.RestMode == 0 && DateTime.Now >= start.AddMinutes(1);
         }
 
