@@ -59,18 +59,20 @@ public class StartTests
     [Fact]
     public void AutoRunStartTicksItsTimersWhileHidden()
     {
-        Frmmain main = new Frmmain(new[] { Custom.AutoRunPram });
-        bool? hiddenAtTick = null;
-        Ui.Get<Timer>(Ui.Get<RyTimeClock>(main, "ryTimeClock1"), "timer1").Tick += (s, e) =>
+        WithMain(new[] { Custom.AutoRunPram }, main =>
         {
-            hiddenAtTick = !main.Visible;
-            main.Close();
-        };
-        using (new System.Threading.Timer(_ => { try { main.BeginInvoke(new Action(main.Close)); } catch (InvalidOperationException) { } }, null, 5000, -1))
-        {
-            Application.Run(main);
-        }
-        Assert.True(hiddenAtTick);
+            bool? hiddenAtTick = null;
+            Ui.Get<Timer>(Ui.Get<RyTimeClock>(main, "ryTimeClock1"), "timer1").Tick += (s, e) =>
+            {
+                hiddenAtTick = !main.Visible;
+                main.Close();
+            };
+            using (new System.Threading.Timer(_ => { try { main.BeginInvoke(new Action(main.Close)); } catch (InvalidOperationException) { } }, null, 5000, -1))
+            {
+                Application.Run(main);
+            }
+            Assert.True(hiddenAtTick);
+        });
     }
 
     [Fact]
