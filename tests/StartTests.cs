@@ -45,26 +45,16 @@ public class StartTests
     }
 
     [Fact]
-    public void AutoRunStartStaysHiddenUntilMessage17189()
+    public void AutoRunStartTicksItsTimersHiddenUntilMessage17189()
     {
         WithMain(new[] { Custom.AutoRunPram }, main =>
         {
-            main.Show();
-            Assert.False(main.Visible);
-            Win32.SendMessage(main.Handle, 17189, 100, 100);
-            Assert.True(main.Visible);
-        });
-    }
-
-    [Fact]
-    public void AutoRunStartTicksItsTimersWhileHidden()
-    {
-        WithMain(new[] { Custom.AutoRunPram }, main =>
-        {
-            bool? hiddenAtTick = null;
+            bool hiddenAtTick = false, shownBy17189 = false;
             Ui.Get<Timer>(Ui.Get<RyTimeClock>(main, "ryTimeClock1"), "timer1").Tick += (s, e) =>
             {
                 hiddenAtTick = !main.Visible;
+                Win32.SendMessage(main.Handle, 17189, 100, 100);
+                shownBy17189 = main.Visible;
                 main.Close();
             };
             using (new System.Threading.Timer(_ => { try { main.BeginInvoke(new Action(main.Close)); } catch (InvalidOperationException) { } }, null, 5000, -1))
@@ -72,6 +62,7 @@ public class StartTests
                 Application.Run(main);
             }
             Assert.True(hiddenAtTick);
+            Assert.True(shownBy17189);
         });
     }
 
