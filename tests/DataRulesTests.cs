@@ -76,6 +76,8 @@ public class DataRulesTests
         Assert.Equal(D(10, 1, 8, 0, 2027), Obvitec_Db.GetNextTipTime(Tip(6, 1, D(1, 1, 8, 0, 2020), Xml("IsLunar", 0, "Month", 9, "day", 0)), D(11, 1)));
         // 正月初一 of lunar 2026 is 2026-02-17.
         Assert.Equal(D(2, 17, 9), Obvitec_Db.GetNextTipTime(Tip(6, 1, D(1, 1, 9, 0, 2020), Xml("IsLunar", 1, "Month", 0, "day", 0)), D(1, 10)));
+        // Started on 2022-03-31, lunar 2022-2-29, a day that February lacks.
+        Assert.Equal(D(2, 17, 9), Obvitec_Db.GetNextTipTime(Tip(6, 1, D(3, 31, 9, 0, 2022), Xml("IsLunar", 1, "Month", 0, "day", 0)), D(1, 10)));
     }
 
     static string Except(int exceptionType, params object[] spans)

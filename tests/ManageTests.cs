@@ -38,6 +38,7 @@ public class ManageTests
                 F<CheckBox>(add, "ChkW1").Checked = true;
                 F<CheckBox>(add, "ChkW3").Checked = true;
                 F<ryControls.DateTimePickerEX>(add, "Dt_StartTime").Value = DateTime.Today.AddHours(9.5);
+                F<ryControls.RyComboBox>(add, "CbbSound").Text = @"<sound>\bell.wav";
                 return Ui.Later(add, "添加时间段ToolStripMenuItem_Click");
             },
             () =>
@@ -87,6 +88,7 @@ public class ManageTests
             Assert.Equal(Obvitec_Db.GetNextTipTime2(row, DateTime.Now), row["NextTipTime"].ToDateTime());
             Storage set = new Storage(row["SetXML"].ToString());
             Assert.Equal("1010000", set.GetAttrValue("week"));
+            Assert.Equal(@"<sound>\bell.wav", set.GetAttrValue("sound"));
             Storage except = new Storage(row["ExceptXML"].ToString());
             Assert.Equal(new[] { 1, 2, 6, 7 }, new[] { except.GetAttrValue("ExceptionCount", 0), except.GetAttrValue("ExType1", 0), except.GetAttrValue("ExStartWeek1", 0), except.GetAttrValue("ExEndWeek1", 0) });
             Assert.Equal("周末", except.GetAttrValue("Des1"));
@@ -131,6 +133,7 @@ public class ManageTests
             DataRow row = TestDb.Read("select * from Dingshi").Rows.Cast<DataRow>().Single();
             Assert.Equal(id, row["id"].ToInt());
             Assert.Equal("例会", row["MsgTitle"]);
+            Assert.Equal(@"<sound>\bell.wav", new Storage(row["SetXML"].ToString()).GetAttrValue("sound"));
             Assert.Equal("例会", Table(view).TableModel.Rows[0].Cells[0].Text);
         }
     }

@@ -31,6 +31,7 @@ public class StickyTests
         FrmSticky note = Notes().Last();
         note.Location = new Point(300, 200);
         note.StickyBackColor = Color.LightBlue;
+        Ui.Get<TextBox>(note, "TxtTitle").Text = text;
         Content(note).Text = text;
         Content(note).SelectAll();
         Ui.Call(note, "LblBold_Click", note, EventArgs.Empty);
@@ -45,6 +46,7 @@ public class StickyTests
         FrmSticky note = Write(clock, "Buy milk");
         DataRow row = TestDb.Read("select * from Sticky").Rows.Cast<DataRow>().Single();
         Assert.Contains("\\b", row["RichContent"].ToString());
+        Assert.Equal("Buy milk", row["Title"]);
         Storage setting = new Storage(row["Setting"].ToString());
         Assert.Equal(ColorTranslator.ToHtml(Color.LightBlue), setting.GetAttrValue("StickyBackColor"));
         note.Dispose();

@@ -524,7 +524,7 @@ namespace TimeClock
                         if (lapse < 0)
                             lapse = 0;
 
-                        DateTime stime = new DateTime(syear, smonth, sday, rusn_time.Hour, rusn_time.Minute, 0);
+                        DateTime stime = new DateTime(syear, smonth, 1, rusn_time.Hour, rusn_time.Minute, 0);
 
                         var xxgg7 = RyDate.GetMonthStart(stime).AddYears(lapse - (lapse % state.interval));
                         var xxgg8 = xxgg7.AddHours(stime.Hour).AddMinutes(stime.Minute);
@@ -816,6 +816,7 @@ namespace TimeClock
             {
                 AddTodo_Log(myDb, todo_id, log_type, log_text);
             }
+            myDb.Free();
         }
         public static void AddTodo_Log(IDbInterface db, int todo_id, String log_type, String log_text)
         {
@@ -948,6 +949,7 @@ namespace TimeClock
             {
                 myDb.ExecuteNonQuery(qs.GetInsertSQL(), qs);
             }
+            myDb.Free();
         }
 
         public static void AddTip(String MsgTitle, String MsgText, DateTime dt)

@@ -285,6 +285,7 @@ namespace TimeClock.DbOp
 
                     this.ChkSound.Checked = s.GetAttrValue("sound_on", true);
                     string sound = s.GetAttrValue("sound", "tip.wav");
+                    this.CbbSound.SelectedIndex = -1;
                     for (int i = 0; i < this.CbbSound.Items.Count; i++)
                     {
                         SoundInfo si = (SoundInfo)this.CbbSound.Items[i];
@@ -707,14 +708,14 @@ namespace TimeClock.DbOp
             s2.SetAttrValue("sound_on", this.ChkSound.Checked);
             switch (this.CbbSound.SelectedItem)
             {
-                case SoundInfo info:
+                case SoundInfo info when info.Name == this.CbbSound.Text:
                     s2.SetAttrValue("sound", info.Path);
                     break;
                 case string str:
                     s2.SetAttrValue("sound", str);
                     break;
                 default:
-                    s2.SetAttrValue("sound", "");
+                    s2.SetAttrValue("sound", this.CbbSound.Text);
                     break;
             }
             s2.SetAttrValue("showpic_on", this.ChkShowPic.Checked);
@@ -790,8 +791,9 @@ namespace TimeClock.DbOp
                     }
 
                 }
+                if (mr != null) mr.Form_Result = DialogResult.OK;
             }
-            if (mr != null) mr.Form_Result = DialogResult.OK;
+            idbInterface.Free();
         }
         internal static string CheckFlag(CheckBox chk)
         {
@@ -1089,7 +1091,7 @@ namespace TimeClock.DbOp
             string filename = Obvitec_Info.GetRealPath(CbbShowPic.Text);
             if (filename.Length > 0)
             {
-                this.openFileDialog2.FileName = Path.GetDirectoryName(filename);
+                this.openFileDialog2.InitialDirectory = Path.GetDirectoryName(filename);
             }
             if (this.openFileDialog2.ShowDialog() == DialogResult.OK)
             {
