@@ -49,7 +49,7 @@ namespace TimeClock
                 if (timer1.Enabled == value) return;//一致
                 if (GetIsDesignMode()) return;//设计模式
                 //刷新提醒时间
-                UpdateTipTime();
+                UpdateTipTime(!value);
                 UpdateTipTime_start(false);
                 if (value)
                 {

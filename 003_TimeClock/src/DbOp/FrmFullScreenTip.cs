@@ -88,20 +88,20 @@ namespace TimeClock.DbOp
                                 if (cDay > 0) {
                                     cbu.AgeUnit = "岁(" + cDay.ToString() + "天后)";
                                 } else if (cDay < 0) {
-                                    cbu.AgeUnit = "岁(" + cDay.ToString() + "天前)";
+                                    cbu.AgeUnit = "岁(" + (-cDay).ToString() + "天前)";
                                 }
                                 int age = NextTipTime.Year - csi.Year;
                                 if (csi.IsLunar) {
                                     int year = 0, month = 0, day = 0;
                                     if (ChinaDate.GetDayFromLunar(NextTipTime.Year, csi.Month, csi.Day, false, out year, out month, out day)) {
                                         DateTime dt = new DateTime(year, month, day);
-                                        if (dt < NextTipTime.Date) {
+                                        if (dt > NextTipTime.Date) {
                                             age--;
                                         }
                                     }
                                 } else {
                                     DateTime dt = new DateTime(NextTipTime.Year, csi.Month, csi.Day);
-                                    if (dt < NextTipTime.Date) {
+                                    if (dt > NextTipTime.Date) {
                                         age--;
                                     }
                                 }
@@ -119,20 +119,20 @@ namespace TimeClock.DbOp
                                 if (cDay > 0) {
                                     cbu.AgeUnit = "周年(" + cDay.ToString() + "天后)";
                                 } else if (cDay < 0) {
-                                    cbu.AgeUnit = "周年(" + cDay.ToString() + "天前)";
+                                    cbu.AgeUnit = "周年(" + (-cDay).ToString() + "天前)";
                                 }
                                 int age = NextTipTime.Year - csi.Year;
                                 if (csi.IsLunar) {
                                     int year = 0, month = 0, day = 0;
                                     if (ChinaDate.GetDayFromLunar(NextTipTime.Year, csi.Month, csi.Day, false, out year, out month, out day)) {
                                         DateTime dt = new DateTime(year, month, day);
-                                        if (dt < NextTipTime.Date) {
+                                        if (dt > NextTipTime.Date) {
                                             age--;
                                         }
                                     }
                                 } else {
                                     DateTime dt = new DateTime(NextTipTime.Year, csi.Month, csi.Day);
-                                    if (dt < NextTipTime.Date) {
+                                    if (dt > NextTipTime.Date) {
                                         age--;
                                     }
                                 }
@@ -236,6 +236,7 @@ namespace TimeClock.DbOp
                         break;
                 }
             }
+            db.Free();
         }
         private void BtnClose_Click(object sender, EventArgs e) {
             Close();

@@ -259,6 +259,7 @@ namespace TimeClock.DbOp
                 i_Db.DelById(tableName, t_tagId);
                 tableModel1.Rows.RemoveAt(table1.SelectedItems[0].Index);
             }
+            i_Db.Free();
         }
 
         private void FrmView_Load(object sender, EventArgs e)

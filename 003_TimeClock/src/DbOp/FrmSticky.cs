@@ -781,6 +781,7 @@ namespace TimeClock.DbOp
                                  this.Radius,
                                   MGdu.WinFormUI.MyGraphics.RoundStyle.All);
         this.Region = new Region(_GraphicsPath);
+        _GraphicsPath.Dispose();
     }
     private void FrmSticky_FormClosed(object sender, FormClosedEventArgs e)
     {
