@@ -112,6 +112,7 @@ public partial class FrmTip : Form
 			Obvitec_Db.AddTip(TxtTitle.Text, labelTx1.Text, DateTime.Now.AddMinutes(ninfo.minute), 1, RunTimeStr);
 			Close();
 		}
+		IDB.Free();
 	}
 
 	private void FrmTip_Load(object sender, EventArgs e)
