@@ -127,7 +127,7 @@ public partial class FrmTip : Form
 			_CloseMinute--;
 			if (_CloseMinute > 0)
 			{
-				LblCloseTime.Text = "本界面将在 " + au(_CloseMinute) + " 后关闭";
+				LblCloseTime.Text = "本界面将在 " + GetSecondStr(_CloseMinute) + " 后关闭";
 				return;
 			}
 			timer1.Enabled = false;

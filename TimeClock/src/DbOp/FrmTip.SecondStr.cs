@@ -7,7 +7,7 @@ public partial class FrmTip
 {
 	private IContainer components = null;
 
-	internal static string au(int size)
+	internal static string GetSecondStr(int size)
 	{
 		string result = "";
 		int h = size / 60 / 60;
