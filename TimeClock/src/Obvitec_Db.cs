@@ -194,11 +194,11 @@ namespace TimeClock
             switch (VarExtension.ToInt(reader["modtype"]))
             {
 
-                case 7://熄屏检查
+                case TipType.tip_winstart://熄屏检查
                     dt_next = Obvitec_Info.soft_startTime.AddMinutes(state.interval);
                     dt_next = dt_next.Date.AddHours(dt_next.Hour).AddMinutes(dt_next.Minute + 1);
                     return dt_next;
-                case 0://分钟循环
+                case TipType.tip_minute://分钟循环
 
                     lapse = state.dt_Now.Subtract(rusn_time).TotalMinutes.ToInt();
                     if (lapse < 0)
@@ -216,7 +216,7 @@ namespace TimeClock
 
 
                     return dt_next;
-                case 1: //小时循环
+                case TipType.tip_hour: //小时循环
                     lapse = state.dt_Now.Subtract(rusn_time).TotalHours.ToInt();
                     if (lapse < 0)
                     {
@@ -230,7 +230,7 @@ namespace TimeClock
 
 
                     return dt_next;
-                case 2://天天
+                case TipType.tip_day://天天
                     lapse = state.dt_Now.Date.Subtract(rusn_time.Date).TotalDays.ToInt();
                     if (lapse < 0)
                     {
@@ -244,7 +244,7 @@ namespace TimeClock
 
                     return dt_next;
 
-                case 4://被XML选择
+                case TipType.tip_week://被XML选择
                     int tempf = RyDate.GetWeek_index(state.dt_Now);
                     int starttempf = RyDate.GetWeek_index(rusn_time);
 
@@ -295,7 +295,7 @@ namespace TimeClock
                         return xx2.AddMinutes(rusn_time.Minute);
 
                     }
-                case 5//月子类（按日，周）
+                case TipType.tip_month//月子类（按日，周）
                     :
                     var sm = new Storage(reader["SetXML"].ToString());
                     sm.SelectNodeBySet();
@@ -401,7 +401,7 @@ namespace TimeClock
 
                         return dt_next;
                     }
-                case 6://年（按日，阳历，阴历）
+                case TipType.tip_year://年（按日，阳历，阴历）
                     var x = new Storage(reader["SetXML"].ToString());
                     x.SelectNodeBySet();
                     int isLunar = x.GetAttrValue("IsLunar", 0);
@@ -601,7 +601,7 @@ namespace TimeClock
 
                         }
                     }
-                case 3:
+                case TipType.tip_thetime:
                     return VarExtension.ToDateTime(reader["RunTime"]);
             }
             return rusn_time;
@@ -910,10 +910,7 @@ namespace TimeClock
 
         public static void AddTip(String MsgTitle, String MsgText, DateTime dt, int isTemp, String RunTimeStr)
         {
-            
-            int modtype = 3;
-            var xxx=dt.Date.AddHours(dt.Hour);
-            var dt2= xxx.AddMinutes(dt.Minute);
+            DateTime dt2 = dt.Date.AddHours(dt.Hour).AddMinutes(dt.Minute);
 
             String runTime = dt.ToString("yyyy年MM月dd日") + " " + dt.ToString("HH:mm");
             if (isTemp == 1)
@@ -923,7 +920,7 @@ namespace TimeClock
             RyQuickSQL qs = new RyQuickSQL("Dingshi");
             qs.AddField("MsgTitle", MsgTitle);
             qs.AddField("MsgText", MsgText);
-            qs.AddField("modtype", modtype);
+            qs.AddField("modtype", TipType.tip_thetime);
             qs.AddField("Interval", 1);
             qs.AddField("RunTime", dt2);
             qs.AddField("StartTime", dt2);

@@ -308,7 +308,7 @@ namespace TimeClock
                             sd.AddField("EarlierTipTime", tmp_next.AddMinutes(-dr["EarlierMinute"].ToInt()));
                             sd.AddField("Clac_Time", DateTime.Now);
                             //如果是单次事件，则设置TipClose为1
-                            if (dr["modtype"].ToInt() == 3)
+                            if (dr["modtype"].ToInt() == TipType.tip_thetime)
                             {
                                 sd.AddField("TipClose", 1);
                             }
@@ -353,7 +353,7 @@ namespace TimeClock
                             sd.AddField("EarlierTipTime", tmp_next.AddMinutes(-dr["EarlierMinute"].ToInt()));
                             sd.AddField("Clac_Time", DateTime.Now);
                             //如果是单次事件，则设置TipClose为1
-                            if (dr["modtype"].ToInt() == 3)
+                            if (dr["modtype"].ToInt() == TipType.tip_thetime)
                             {
                                 sd.AddField("TipClose", 1);
                             }
@@ -656,7 +656,7 @@ namespace TimeClock
                                     sd.AddField("NextTipTime", tmp_next);
                                     int EarlierMinute = dr["EarlierMinute"].ToInt();
                                     //如果只执行一次，则关闭提醒
-                                    if(dr["modtype"].ToInt()==3)
+                                    if(dr["modtype"].ToInt() == TipType.tip_thetime)
                                     {
                                         if(EarlierMinute==0||
                                             dr["EarlierTipTime"].ToDateTime(DateTime.Now.AddYears(-10)) != dt_now_new)

@@ -185,14 +185,14 @@ namespace TimeClock.DbOp
 
                     switch (dr["modtype"].ToInt())
                     {
-                        case 0: this.RbMinute.Checked = true; break;
-                        case 1: this.RbHour.Checked = true; break;
-                        case 2: this.RbDay.Checked = true; break;
-                        case 3: this.RbTheTime.Checked = true; break;
-                        case 4: this.RbWeek.Checked = true; break;
-                        case 5: this.RbMonth.Checked = true; break;
-                        case 6: this.RbYear.Checked = true; break;
-                        case 7: this.RbWinStart.Checked = true; break;
+                        case TipType.tip_minute: this.RbMinute.Checked = true; break;
+                        case TipType.tip_hour: this.RbHour.Checked = true; break;
+                        case TipType.tip_day: this.RbDay.Checked = true; break;
+                        case TipType.tip_thetime: this.RbTheTime.Checked = true; break;
+                        case TipType.tip_week: this.RbWeek.Checked = true; break;
+                        case TipType.tip_month: this.RbMonth.Checked = true; break;
+                        case TipType.tip_year: this.RbYear.Checked = true; break;
+                        case TipType.tip_winstart: this.RbWinStart.Checked = true; break;
                     }
                     this.txtName.Text = dr["MsgTitle"].ToString();
                     this.TxtContent.Text = dr["MsgText"].ToString();
@@ -433,7 +433,7 @@ namespace TimeClock.DbOp
         {
             week = CheckFlag(ChkW1) + CheckFlag(ChkW2) + CheckFlag(ChkW3) + CheckFlag(ChkW4) + CheckFlag(ChkW5) + CheckFlag(ChkW6) + CheckFlag(ChkW7);
             string str = "";
-            modtype = 0;
+            modtype = TipType.tip_minute;
 
             if (RbWeek.Checked)
             {
@@ -479,12 +479,12 @@ namespace TimeClock.DbOp
             string strTime = "";
             if (RbMinute.Checked)
             {
-                modtype = 0;
+                modtype = TipType.tip_minute;
                 strTime = (interval == 1 ? "每" : "每过" + interval.ToString()) + "分钟";
             }
             if (RbHour.Checked)
             {
-                modtype = 1;
+                modtype = TipType.tip_hour;
                 strTime = (interval == 1 ? "每" : "每过" + interval.ToString()) + "小时";
                 if (Dt_StartTime.Value.Minute == 0)
                 {
@@ -497,23 +497,23 @@ namespace TimeClock.DbOp
             }
             if (RbDay.Checked)
             {
-                modtype = 2;
+                modtype = TipType.tip_day;
                 strTime = (interval == 1 ? "每" : "每过" + interval.ToString()) + "天 " + Dt_StartTime.Value.ToString("HH:mm");
 
             }
             if (RbTheTime.Checked)
             {
-                modtype = 3;
+                modtype = TipType.tip_thetime;
                 strTime = DtDay.Value.ToString("yyyy年MM月dd日") + " " + DtTime.Value.ToString("HH:mm");
             }
             if (RbWeek.Checked)
             {
-                modtype = 4;
+                modtype = TipType.tip_week;
                 strTime = (interval == 1 ? "每" : "每过" + interval.ToString()) + "周 " + str + " " + Dt_StartTime.Value.ToString("HH:mm");
             }
             if (RbMonth.Checked)
             {
-                modtype = 5;
+                modtype = TipType.tip_month;
                 if (RbDayByMonth.Checked)
                 {
                     strTime = (interval == 1 ? "每" : "每过" + interval.ToString() + "个") + "月 "
@@ -528,7 +528,7 @@ namespace TimeClock.DbOp
             }
             if (RbYear.Checked)
             {
-                modtype = 6;
+                modtype = TipType.tip_year;
                 strTime = CbbLunar.Text + " " + (interval == 1 ? "每" : "每过" + interval.ToString()) + "年";
 
                 if (ChkRevDay_y.Checked == true && CbbLunar.SelectedIndex == 1 && CbbMonth_y.SelectedIndex == 11 && CbbDay_y.SelectedIndex == 0)
@@ -545,7 +545,7 @@ namespace TimeClock.DbOp
             }
             if (RbWinStart.Checked)
             {
-                modtype = 7;
+                modtype = TipType.tip_winstart;
                 strTime = interval == 0 ? "开机启动后" : "开机启动" + interval.ToString() + "分钟后";
             }
             return strTime;
