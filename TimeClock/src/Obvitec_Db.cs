@@ -53,7 +53,6 @@ namespace TimeClock
 
         public static void SetSetting(String name, String value)
         {
-            DataProvider myDp = new DataProvider();
             IDbInterface myDb = Obvitec_Db.CreateDataProvider(Obvitec_Db.dataType);
             if (myDb.ConnDb(SQLConnStr) == 1)
             {
@@ -104,18 +103,18 @@ namespace TimeClock
         //计算下一个提醒时间
         static DateTime GetNextWeekDay(DateTime dt_info, ref TipCalcState state, ref WeekSetting weekSet)
         {
-            int tempf = RyDate.GetWeek_index(dt_info);
-            int index = weekSet.week_str.IndexOf("1", tempf - 1);
+            int week = RyDate.GetWeek_index(dt_info);
+            int index = weekSet.week_str.IndexOf("1", week - 1);
             if (index >= 0)
             {
-                return dt_info.AddDays(index - tempf + 1); ;
+                return dt_info.AddDays(index - week + 1); ;
             }
             else
             {
                 index = weekSet.week_str.IndexOf("1");
                 if (index >= 0)
                 {
-                    return dt_info.AddDays(index - tempf + 1).AddDays(7 * state.interval);
+                    return dt_info.AddDays(index - week + 1).AddDays(7 * state.interval);
                 }
                 else
                 {
@@ -184,7 +183,7 @@ namespace TimeClock
             TipCalcState state = new TipCalcState();
             state.dt_Now = dt_Now;
 
-            DateTime rusn_time = VarExtension.ToDateTime(reader["StartTime"]);
+            DateTime start_time = VarExtension.ToDateTime(reader["StartTime"]);
             DateTime dt_next = state.dt_Now;
             state.interval = VarExtension.ToInt(reader["Interval"]);
             int lapse = 0;
@@ -200,14 +199,14 @@ namespace TimeClock
                     return dt_next;
                 case TipType.tip_minute://分钟循环
 
-                    lapse = state.dt_Now.Subtract(rusn_time).TotalMinutes.ToInt();
+                    lapse = state.dt_Now.Subtract(start_time).TotalMinutes.ToInt();
                     if (lapse < 0)
                     {
-                        return rusn_time;
+                        return start_time;
                     }
 
 
-                    dt_next = rusn_time.AddMinutes(lapse - (lapse % state.interval));
+                    dt_next = start_time.AddMinutes(lapse - (lapse % state.interval));
                     if (dt_next <= state.dt_Now)
                     {
                         return dt_next.AddMinutes(state.interval);
@@ -217,12 +216,12 @@ namespace TimeClock
 
                     return dt_next;
                 case TipType.tip_hour: //小时循环
-                    lapse = state.dt_Now.Subtract(rusn_time).TotalHours.ToInt();
+                    lapse = state.dt_Now.Subtract(start_time).TotalHours.ToInt();
                     if (lapse < 0)
                     {
-                        return rusn_time;
+                        return start_time;
                     }
-                    dt_next = rusn_time.AddHours(lapse - (lapse % state.interval));
+                    dt_next = start_time.AddHours(lapse - (lapse % state.interval));
                     if (dt_next <= state.dt_Now)
                     {
                         return dt_next.AddHours(state.interval);
@@ -231,12 +230,12 @@ namespace TimeClock
 
                     return dt_next;
                 case TipType.tip_day://天天
-                    lapse = state.dt_Now.Date.Subtract(rusn_time.Date).TotalDays.ToInt();
+                    lapse = state.dt_Now.Date.Subtract(start_time.Date).TotalDays.ToInt();
                     if (lapse < 0)
                     {
-                        return rusn_time;
+                        return start_time;
                     }
-                    dt_next = rusn_time.AddDays((lapse - (lapse % state.interval)));
+                    dt_next = start_time.AddDays((lapse - (lapse % state.interval)));
                     if (dt_next <= state.dt_Now)
                     {
                         return dt_next.AddDays(state.interval);
@@ -245,9 +244,6 @@ namespace TimeClock
                     return dt_next;
 
                 case TipType.tip_week://被XML选择
-                    int tempf = RyDate.GetWeek_index(state.dt_Now);
-                    int starttempf = RyDate.GetWeek_index(rusn_time);
-
                     var s = new Storage(reader["SetXML"].ToString());
                     s.SelectNodeBySet();
                     weekSet.week_str = s.GetAttrValue("week");
@@ -255,24 +251,23 @@ namespace TimeClock
                     {
                         return state.dt_Now.AddDays(-100);
                     }
-                    lapse = RyDate.GetWeekCount(rusn_time, state.dt_Now);
+                    lapse = RyDate.GetWeekCount(start_time, state.dt_Now);
                     if (lapse < 0)
                         lapse = 0;
 
-                    dt_next = RyDate.GetWeekInfo(rusn_time).startDate.AddDays((lapse - (lapse % state.interval)) * 7);
+                    dt_next = RyDate.GetWeekInfo(start_time).startDate.AddDays((lapse - (lapse % state.interval)) * 7);
 
                     if (RyDate.InSameWeek(state.dt_Now, dt_next))
                     {
                         DateTime dt_info = GetNextWeekDay(state.dt_Now, ref state, ref weekSet);
                         if (RyDate.InSameDay(dt_info, state.dt_Now))
                         {
-                            if (rusn_time.TimeOfDay <= state.dt_Now.TimeOfDay)
+                            if (start_time.TimeOfDay <= state.dt_Now.TimeOfDay)
                             {
                                 dt_info = GetNextWeekDay(state.dt_Now.AddDays(1), ref state, ref weekSet);
                             }
                         }
-                        var xx = dt_info.Date.AddHours(rusn_time.Hour);
-                        return xx.AddMinutes(rusn_time.Minute);
+                        return dt_info.Date.AddHours(start_time.Hour).AddMinutes(start_time.Minute);
                     }
                     else
                     {
@@ -281,18 +276,17 @@ namespace TimeClock
                             dt_next = dt_next.AddDays(7 * state.interval);
                         }
 
-                        var xx = DateTime.Now.AddDays(-100);
-                        if (rusn_time > state.dt_Now)
+                        var dt_day = DateTime.Now.AddDays(-100);
+                        if (start_time > state.dt_Now)
                         {
-                            xx = GetNextWeekDay(rusn_time, ref state, ref weekSet);
+                            dt_day = GetNextWeekDay(start_time, ref state, ref weekSet);
                         }
                         else
                         {
-                            xx = GetNextWeekDay(dt_next, ref state, ref weekSet);
+                            dt_day = GetNextWeekDay(dt_next, ref state, ref weekSet);
                         }
 
-                        var xx2 = xx.Date.AddHours(rusn_time.Hour);
-                        return xx2.AddMinutes(rusn_time.Minute);
+                        return dt_day.Date.AddHours(start_time.Hour).AddMinutes(start_time.Minute);
 
                     }
                 case TipType.tip_month//月子类（按日，周）
@@ -302,14 +296,11 @@ namespace TimeClock
 
                     int month_mode = sm.GetAttrValue("month_mode", 0);
 
-                    lapse = RyDate.GetMonthCount(rusn_time, state.dt_Now);
+                    lapse = RyDate.GetMonthCount(start_time, state.dt_Now);
                     if (lapse < 0)
                         lapse = 0;
 
-                    var xx3 = RyDate.GetMonthStart(rusn_time).AddMonths(lapse - (lapse % state.interval));
-                    var xx4 = xx3.AddHours(rusn_time.Hour).AddMinutes(rusn_time.Minute);
-
-                    dt_next = xx4;
+                    dt_next = RyDate.GetMonthStart(start_time).AddMonths(lapse - (lapse % state.interval)).AddHours(start_time.Hour).AddMinutes(start_time.Minute);
                     if (month_mode == 0)
                     {
 
@@ -330,9 +321,8 @@ namespace TimeClock
                         {
                             if (day_mb == true) //倒计日
                             {
-                                var xx12 = RyDate.GetMonthStart(dt_next).AddMonths(state.interval);
-                                var xx24 = xx12.AddHours(rusn_time.Hour).AddMinutes(rusn_time.Minute);
-                                dt_next = xx24.AddMonths(1).AddDays(-day_m - 1);
+                                var month_start = RyDate.GetMonthStart(dt_next).AddMonths(state.interval).AddHours(start_time.Hour).AddMinutes(start_time.Minute);
+                                dt_next = month_start.AddMonths(1).AddDays(-day_m - 1);
                             }
                             else
                             {
@@ -342,7 +332,7 @@ namespace TimeClock
                         }
                         else
                         {
-                            if (dt_next < rusn_time)
+                            if (dt_next < start_time)
                             {
                                 dt_next = dt_next.AddMonths(state.interval);
                             }
@@ -373,21 +363,21 @@ namespace TimeClock
 
 
 
-                        var xx13 = RyDate.GetMonthStart(dt_next).AddHours(rusn_time.Hour).AddMinutes(rusn_time.Minute);
+                        var month_start = RyDate.GetMonthStart(dt_next).AddHours(start_time.Hour).AddMinutes(start_time.Minute);
 
 
-                        dt_next = GetWeekIndexTime(xx13, weektype_m, weekindex_m, week_index_m, out Boolean OK);
+                        dt_next = GetWeekIndexTime(month_start, weektype_m, weekindex_m, week_index_m, out Boolean OK);
                         if (OK)
                         {
                             if (dt_next <= state.dt_Now)
                             {
-                                dt_next = GetWeekIndexTime(xx13.AddMonths(state.interval), weektype_m, weekindex_m, week_index_m, out Boolean OK2);
+                                dt_next = GetWeekIndexTime(month_start.AddMonths(state.interval), weektype_m, weekindex_m, week_index_m, out Boolean OK2);
                             }
                             else
                             {
-                                if (dt_next < rusn_time)
+                                if (dt_next < start_time)
                                 {
-                                    dt_next = GetWeekIndexTime(xx13.AddMonths(state.interval), weektype_m, weekindex_m, week_index_m, out Boolean OK2);
+                                    dt_next = GetWeekIndexTime(month_start.AddMonths(state.interval), weektype_m, weekindex_m, week_index_m, out Boolean OK2);
 
                                 }
                                 return dt_next;
@@ -396,7 +386,7 @@ namespace TimeClock
                         }
                         else
                         {
-                            dt_next = GetWeekIndexTime(xx13.AddMonths(state.interval), weektype_m, weekindex_m, week_index_m, out OK);
+                            dt_next = GetWeekIndexTime(month_start.AddMonths(state.interval), weektype_m, weekindex_m, week_index_m, out OK);
                         }
 
                         return dt_next;
@@ -414,13 +404,12 @@ namespace TimeClock
 
 
 
-                        lapse = state.dt_Now.Year - rusn_time.Year;
+                        lapse = state.dt_Now.Year - start_time.Year;
                         if (lapse < 0)
                             lapse = 0;
 
-                        var xxg5 = RyDate.GetMonthStart(rusn_time).AddYears(lapse - (lapse % state.interval));
-                        var xxgg6 = xxg5.AddHours(rusn_time.Hour).AddMinutes(rusn_time.Minute);
-                        dt_next = xxgg6.AddMonths(-xxgg6.Month + 1 + month);
+                        var cycle_start = RyDate.GetMonthStart(start_time).AddYears(lapse - (lapse % state.interval)).AddHours(start_time.Hour).AddMinutes(start_time.Minute);
+                        dt_next = cycle_start.AddMonths(-cycle_start.Month + 1 + month);
 
                         int k = 0;
                         while (true)
@@ -440,9 +429,8 @@ namespace TimeClock
                                 {
                                     if (revday) //倒计日
                                     {
-                                        var xxgg5 = RyDate.GetMonthStart(dt_next).AddYears(state.interval);
-                                        var xxgg6a = xxgg5.AddHours(rusn_time.Hour).AddMinutes(rusn_time.Minute);
-                                        dt_next = xxgg6a.AddMonths(1).AddDays(-day - 1);
+                                        var month_start = RyDate.GetMonthStart(dt_next).AddYears(state.interval).AddHours(start_time.Hour).AddMinutes(start_time.Minute);
+                                        dt_next = month_start.AddMonths(1).AddDays(-day - 1);
                                     }
                                     else
                                     {
@@ -466,9 +454,8 @@ namespace TimeClock
                                 {
                                     if (revday) //倒计日
                                     {
-                                        var xxgg5 = RyDate.GetMonthStart(dt_next).AddYears(state.interval);
-                                        var xxgg6a = xxgg5.AddHours(rusn_time.Hour).AddMinutes(rusn_time.Minute);
-                                        dt_next = xxgg6a.AddMonths(1).AddDays(-day - 1);
+                                        var month_start = RyDate.GetMonthStart(dt_next).AddYears(state.interval).AddHours(start_time.Hour).AddMinutes(start_time.Minute);
+                                        dt_next = month_start.AddMonths(1).AddDays(-day - 1);
                                     }
                                     else
                                     {
@@ -481,9 +468,8 @@ namespace TimeClock
                         {
                             if (revday) //倒计日
                             {
-                                var xxgg5 = RyDate.GetMonthStart(dt_next).AddYears(state.interval);
-                                var xxgg6a = xxgg5.AddHours(rusn_time.Hour).AddMinutes(rusn_time.Minute);
-                                dt_next = xxgg6a.AddMonths(1).AddDays(-day - 1);
+                                var month_start = RyDate.GetMonthStart(dt_next).AddYears(state.interval).AddHours(start_time.Hour).AddMinutes(start_time.Minute);
+                                dt_next = month_start.AddMonths(1).AddDays(-day - 1);
                             }
                             else
                             {
@@ -494,13 +480,12 @@ namespace TimeClock
                         }
                         else
                         {
-                            if (dt_next < rusn_time)
+                            if (dt_next < start_time)
                             {
                                 if (revday) //倒计日
                                 {
-                                    var xxgg5 = RyDate.GetMonthStart(dt_next).AddYears(state.interval);
-                                    var xxgg6a = xxgg5.AddHours(rusn_time.Hour).AddMinutes(rusn_time.Minute);
-                                    dt_next = xxgg6a.AddMonths(1).AddDays(-day - 1);
+                                    var month_start = RyDate.GetMonthStart(dt_next).AddYears(state.interval).AddHours(start_time.Hour).AddMinutes(start_time.Minute);
+                                    dt_next = month_start.AddMonths(1).AddDays(-day - 1);
                                 }
                                 else
                                 {
@@ -518,18 +503,17 @@ namespace TimeClock
                         //阴历
                         int syear = 0, smonth = 0, sday = 0, year = 0, ymonth = 0, yday = 0;
                         bool IsLeapMonth = false, IsLeapMonth2 = false;
-                        ChinaDate.GetLunarFromDay(rusn_time.Year, rusn_time.Month, rusn_time.Day, out syear, out smonth, out sday, out IsLeapMonth);
+                        ChinaDate.GetLunarFromDay(start_time.Year, start_time.Month, start_time.Day, out syear, out smonth, out sday, out IsLeapMonth);
                         ChinaDate.GetLunarFromDay(state.dt_Now.Year, state.dt_Now.Month, state.dt_Now.Day, out year, out ymonth, out yday, out IsLeapMonth2);
                         lapse = year - syear;
                         if (lapse < 0)
                             lapse = 0;
 
-                        DateTime stime = new DateTime(syear, smonth, 1, rusn_time.Hour, rusn_time.Minute, 0);
+                        DateTime stime = new DateTime(syear, smonth, 1, start_time.Hour, start_time.Minute, 0);
 
-                        var xxgg7 = RyDate.GetMonthStart(stime).AddYears(lapse - (lapse % state.interval));
-                        var xxgg8 = xxgg7.AddHours(stime.Hour).AddMinutes(stime.Minute);
+                        var cycle_start = RyDate.GetMonthStart(stime).AddYears(lapse - (lapse % state.interval)).AddHours(stime.Hour).AddMinutes(stime.Minute);
 
-                        dt_next = xxgg8.AddMonths(-xxgg8.Month + 1 + month);
+                        dt_next = cycle_start.AddMonths(-cycle_start.Month + 1 + month);
 
 
                         //可能 大小月在每年临近一天
@@ -558,10 +542,9 @@ namespace TimeClock
                                     {
                                         if (revday)
                                         {
-                                            var xxgg9 = RyDate.GetMonthStart(dt_next).AddYears(state.interval);
-                                            var xxgg10 = xxgg9.AddHours(stime.Hour).AddMinutes(stime.Minute);
+                                            var month_start = RyDate.GetMonthStart(dt_next).AddYears(state.interval).AddHours(stime.Hour).AddMinutes(stime.Minute);
 
-                                            dt_next = xxgg10.AddMonths(1).AddDays(-day - 1);
+                                            dt_next = month_start.AddMonths(1).AddDays(-day - 1);
                                         }
                                         else
                                         {
@@ -587,10 +570,9 @@ namespace TimeClock
 
                                 if (revday) //倒计日
                                 {
-                                    var xxgg9 = RyDate.GetMonthStart(dt_next).AddYears(state.interval);
-                                    var xxgg10 = xxgg9.AddHours(stime.Hour).AddMinutes(stime.Minute);
+                                    var month_start = RyDate.GetMonthStart(dt_next).AddYears(state.interval).AddHours(stime.Hour).AddMinutes(stime.Minute);
 
-                                    dt_next = xxgg10.AddMonths(1).AddDays(-day - 1);
+                                    dt_next = month_start.AddMonths(1).AddDays(-day - 1);
                                 }
                                 else
                                 {
@@ -604,7 +586,7 @@ namespace TimeClock
                 case TipType.tip_thetime:
                     return VarExtension.ToDateTime(reader["RunTime"]);
             }
-            return rusn_time;
+            return start_time;
         }
 
         public static DateTime GetNextTipTime2(DataRow reader, DateTime dt_now)
@@ -727,8 +709,6 @@ namespace TimeClock
 
         public static void CreateTable(DataProvider.DataProviderType dataType, String ConnStr)
         {
-            DataProvider myDp = new DataProvider();
-
             IDbInterface myDb = Obvitec_Db.CreateDataProvider(dataType);
             if (myDb.ConnDb(ConnStr) == 1)
             {
@@ -809,8 +789,6 @@ namespace TimeClock
         public static void AddTodo_Log(int todo_id, String log_type, String log_text)
         {
 
-            DataProvider myDp = new DataProvider();
-
             IDbInterface myDb = Obvitec_Db.CreateDataProvider(Obvitec_Db.dataType);
             if (myDb.ConnDb(SQLConnStr) == 1)
             {
@@ -832,8 +810,6 @@ namespace TimeClock
 
         public static void CreateHolidaysTable(DataProvider.DataProviderType dataType, String ConnStr)
         {
-            DataProvider myDp = new DataProvider();
-
             IDbInterface myDb = Obvitec_Db.CreateDataProvider(dataType);
             if (myDb.ConnDb(ConnStr) == 1)
             {
@@ -860,8 +836,6 @@ namespace TimeClock
         }
         public static void CreateLogsTable(DataProvider.DataProviderType dataType, String ConnStr)
         {
-            DataProvider myDp = new DataProvider();
-
             IDbInterface myDb = Obvitec_Db.CreateDataProvider(dataType);
             if (myDb.ConnDb(ConnStr) == 1)
             {
@@ -885,8 +859,6 @@ namespace TimeClock
 
         public static void CreateWorkInfoTable(DataProvider.DataProviderType dataType, String ConnStr)
         {
-            DataProvider myDp = new DataProvider();
-
             IDbInterface myDb = Obvitec_Db.CreateDataProvider(dataType);
             if (myDb.ConnDb(ConnStr) == 1)
             {
@@ -939,8 +911,6 @@ namespace TimeClock
             qs.AddField("SetXML", s.XMLText);
             qs.AddField("Enabled", 1);
             qs.AddField("NoShow", 0);
-            DataProvider myDp = new DataProvider();
-
             IDbInterface myDb = Obvitec_Db.CreateDataProvider(Obvitec_Db.dataType);
             if (myDb.ConnDb(SQLConnStr) == 1)
             {

@@ -3,9 +3,9 @@
  * announcement and the rest countdown from them. ReadSetting fills the fields from the Setting row
  * of the database and, at startup, restarts the rest countdown through InitRest. PlayHours uses
  * those fields to pick either a recorded clip listed in the HourlyChime table, which AddSoundToDb
- * fills from the Hours sound folders, or a clip sequence built digit by digit through ad.
- * PlaySound then plays the clips on a new thread. GetHolidaySQL turns a date into one Holidays
- * query that covers weekday-based, solar and lunar entries.
+ * fills from the Hours sound folders, or a clip sequence built digit by digit through
+ * AddNumberSounds. PlaySound then plays the clips on a new thread. GetHolidaySQL turns a date into
+ * one Holidays query that covers weekday-based, solar and lunar entries.
  */
 using System;
 using System.Collections.Generic;
@@ -104,9 +104,6 @@ namespace TimeClock
         public static int IdleOverMinute = 10;
         public static bool IdleOver_On = true;
 
-        /// <summary>
-        /// 0 and 1 are the only values named by the existing comment.
-        /// </summary>
         public static int RestMode = 0;//0严格休息，1智能休息
         public static string Speaker = "";
         public static int SpeakerVolume = 0;//0 ~100
@@ -235,7 +232,7 @@ namespace TimeClock
                         sound_folder += "\\24hours";
                         list_sound.Add(sound_folder + "\\now.wav");
 
-                        Obvitec_Info.ad(hour, ref sound_folder, ref list_sound);
+                        Obvitec_Info.AddNumberSounds(hour, ref sound_folder, ref list_sound);
                         list_sound.Add(sound_folder + "\\Point.wav");
                         if (minute == 0)
                         {
@@ -243,7 +240,7 @@ namespace TimeClock
                         }
                         else
                         {
-                            Obvitec_Info.ad(minute, ref sound_folder, ref list_sound);
+                            Obvitec_Info.AddNumberSounds(minute, ref sound_folder, ref list_sound);
                             list_sound.Add(sound_folder + "\\m.wav");
                         }
                     }
@@ -275,11 +272,11 @@ namespace TimeClock
                         // later hours drop 12, so 14 is spoken as 2.
                         if (hour <= 12)
                         {
-                            Obvitec_Info.ad(hour, ref sound_folder, ref list_sound);
+                            Obvitec_Info.AddNumberSounds(hour, ref sound_folder, ref list_sound);
                         }
                         else
                         {
-                            Obvitec_Info.ad(hour - 12, ref sound_folder, ref list_sound);
+                            Obvitec_Info.AddNumberSounds(hour - 12, ref sound_folder, ref list_sound);
                         }
 
                         list_sound.Add(sound_folder + "\\Point.wav");
@@ -289,7 +286,7 @@ namespace TimeClock
                         }
                         else
                         {
-                            Obvitec_Info.ad(minute, ref sound_folder, ref list_sound);
+                            Obvitec_Info.AddNumberSounds(minute, ref sound_folder, ref list_sound);
                             list_sound.Add(sound_folder + "\\m.wav");
                         }
                     }
@@ -309,7 +306,7 @@ namespace TimeClock
         /// spoken); 23 gives 2.wav, 10.wav and 3.wav; 20 gives 2.wav and 10.wav. The folder
         /// argument is only read.
         /// </summary>
-        private static void ad(int num, ref string sound_folder, ref List<string> list_sound)
+        private static void AddNumberSounds(int num, ref string sound_folder, ref List<string> list_sound)
         {
             if (num < 0 && num > 99)
             {
@@ -357,7 +354,6 @@ namespace TimeClock
             }
 
 
-            DataProvider provider = new DataProvider();
             IDbInterface db = Obvitec_Db.CreateDataProvider(Obvitec_Db.dataType);
             if (db.ConnDb(Obvitec_Db.SQLConnStr) == 1)
             {
@@ -450,7 +446,7 @@ namespace TimeClock
                     SoundPlay player = new SoundPlay();
                     // MusicVolume is an integer percentage; dividing by 100f keeps the fraction,
                     // e.g. 90 gives 0.9.
-                    player.Volume = Convert.ToSingle(MusicVolume / 100f);
+                    player.Volume = MusicVolume / 100f;
                     for (int i = 0; i < list_path.Count; i++)
                     {
                         string path = quadaDex.RyFiles.GetRealPath(list_path[i]);
