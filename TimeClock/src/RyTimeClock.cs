@@ -522,7 +522,6 @@ namespace TimeClock
                     else if (tmp_index <= 0)
                     {
                         Obvitec_Info.IsRestNowing = true;
-                        Screen pri = Screen.PrimaryScreen;
                         DateTime end= DateTime.Now.AddMinutes(Obvitec_Info.Rest);
                         for (int i = 0; i < Screen.AllScreens.Length; i++)
                         {
@@ -666,9 +665,9 @@ namespace TimeClock
                                     }
                                     sql.ExecuteNonQuery(sd.GetUpdateSQL() + " where id=" + dr["id"].ToString(),sd);
 
-                                    bool tmp_forbid_time = Obvitec_Db.CanTip(dt_now,ti.isTemp, dr["ExceptXML"].ToString());
+                                    bool tmp_can_tip = Obvitec_Db.CanTip(dt_now,ti.isTemp, dr["ExceptXML"].ToString());
                                     //禁止时间中
-                                    if (!tmp_forbid_time) continue;
+                                    if (!tmp_can_tip) continue;
 
                                     //外置提醒
                                     OnTimeTip?.Invoke(this, ti);
@@ -823,7 +822,6 @@ namespace TimeClock
 
 
             //生成时间处理
-            DataProvider dp = new DataProvider();
             IDbInterface sql = Obvitec_Db.CreateDataProvider(Obvitec_Db.dataType);
             int nRet = sql.ConnDb(Obvitec_Db.WorkInfo_ConnStr);
             if (nRet == 1)
