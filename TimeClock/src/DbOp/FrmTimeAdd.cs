@@ -82,8 +82,8 @@ namespace TimeClock.DbOp
             CbbEarlierTime.Enabled = false;
             CbbEarlierTime.SelectedIndex = 0;
             CbbEarlierTime.ForeColor = CbbEarlierTime.Enabled ? Color.Black : Color.Gray;
-            string week; int minute;
-            LblTimeStr.Text = "软件将在以下时刻进行提醒:" + GetRunTimeStr(out week, out minute);
+            string week; int modtype;
+            LblTimeStr.Text = "软件将在以下时刻进行提醒:" + GetRunTimeStr(out week, out modtype);
 
             CbbDisturbed.SelectedIndex = 0;
 
@@ -371,10 +371,10 @@ namespace TimeClock.DbOp
                     if (RbYear.Checked)
                     {
                         this.ChkRevDay_y.Checked = s.GetAttrValue("revday", false);
-                        int isLuan = s.GetAttrValue("IsLunar", 0);
-                        if (isLuan.IsInRange(0, 1))
+                        int isLunar = s.GetAttrValue("IsLunar", 0);
+                        if (isLunar.IsInRange(0, 1))
                         {
-                            CbbLunar.SelectedIndex = isLuan;
+                            CbbLunar.SelectedIndex = isLunar;
                         }
                         int day = s.GetAttrValue("day", -1);
                         if (day.IsInRange(0, CbbDay_y.Items.Count - 1))
@@ -421,8 +421,8 @@ namespace TimeClock.DbOp
 
                     }
 
-                    string week2; int minute2;
-                    LblTimeStr.Text = "软件将在以下时刻进行提醒:" + GetRunTimeStr(out week2, out minute2);
+                    string week2; int modtype;
+                    LblTimeStr.Text = "软件将在以下时刻进行提醒:" + GetRunTimeStr(out week2, out modtype);
                 }
             }
             idbInterface.Free();
@@ -446,10 +446,10 @@ namespace TimeClock.DbOp
                 int week_index = 0;
                 for (int i = 0; i < 7; i++)
                 {
-                    int tmp2 = week.IndexOf("1", i);
-                    if (tmp2 == i)
+                    int pos = week.IndexOf("1", i);
+                    if (pos == i)
                     {
-                        str += "周" + week_all.Substring(tmp2, 1) + ",";
+                        str += "周" + week_all.Substring(pos, 1) + ",";
                     }
                     else
                     {
@@ -475,7 +475,7 @@ namespace TimeClock.DbOp
 
             }
 
-            int interval = ((decimal)NumInterval.Value).ToInt();
+            int interval = NumInterval.Value.ToInt();
             string strTime = "";
             if (RbMinute.Checked)
             {
@@ -593,7 +593,7 @@ namespace TimeClock.DbOp
                 }
             }
 
-            int interval = ((decimal)NumInterval.Value).ToInt();
+            int interval = NumInterval.Value.ToInt();
             string week;
             int modtype;
             string strTime = GetRunTimeStr(out week, out modtype);
@@ -1003,8 +1003,8 @@ namespace TimeClock.DbOp
         private void TabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
             string week;
-            int minute2;
-            LblTimeStr.Text = "软件将在以下时刻进行提醒:" + GetRunTimeStr(out week, out minute2);
+            int modtype;
+            LblTimeStr.Text = "软件将在以下时刻进行提醒:" + GetRunTimeStr(out week, out modtype);
         }
 
         private void 添加时间段ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1282,8 +1282,7 @@ namespace TimeClock.DbOp
             SoundInfo info = (SoundInfo)CbbSound.SelectedItem;
             if (info == null)
             {
-                string soundfile = this.CbbSound.Text;
-                Obvitec_Info.PlaySound(soundfile);
+                Obvitec_Info.PlaySound(this.CbbSound.Text);
             }
             else
             {
