@@ -128,8 +128,8 @@ namespace TimeClock.DbOp
                 DateTime time = DateTime.Now;
                 time = time.Date;
                 time = time.AddHours(11.0);
-                // Today's midnight plus 11 h plus 0x19 (25) minutes gives 11:25.
-                this.AddTip(time.AddMinutes(0x19));
+                // Today's midnight plus 11 h plus 25 minutes gives 11:25.
+                this.AddTip(time.AddMinutes(25.0));
             }
         }
 
@@ -278,7 +278,7 @@ namespace TimeClock.DbOp
             this.txtName.BackColor = System.Drawing.Color.White;
             this.txtName.EmptyText = "";
             this.txtName.Location = new System.Drawing.Point(12, 27);
-            this.txtName.MaxLength = 0x3b9ac9ff;
+            this.txtName.MaxLength = 999999999;
             this.txtName.Multiline = false;
             this.txtName.Name = "txtName";
             this.txtName.OnlyNumeric = false;
@@ -287,7 +287,7 @@ namespace TimeClock.DbOp
             this.txtName.SelectedText = "";
             this.txtName.SelectionLength = 0;
             this.txtName.SelectionStart = 0;
-            this.txtName.Size = new System.Drawing.Size(554, 0x19);
+            this.txtName.Size = new System.Drawing.Size(554, 25);
             this.txtName.TabIndex = 10;
             this.txtName.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             this.txtName.ToolTip = "";
@@ -308,7 +308,7 @@ namespace TimeClock.DbOp
             this.TxtContent.BackColor = System.Drawing.Color.White;
             this.TxtContent.EmptyText = "";
             this.TxtContent.Location = new System.Drawing.Point(12, 70);
-            this.TxtContent.MaxLength = 0x3b9ac9ff;
+            this.TxtContent.MaxLength = 999999999;
             this.TxtContent.Multiline = true;
             this.TxtContent.Name = "TxtContent";
             this.TxtContent.OnlyNumeric = false;
@@ -317,7 +317,7 @@ namespace TimeClock.DbOp
             this.TxtContent.SelectedText = "";
             this.TxtContent.SelectionLength = 0;
             this.TxtContent.SelectionStart = 0;
-            this.TxtContent.Size = new System.Drawing.Size(554, 0x133);
+            this.TxtContent.Size = new System.Drawing.Size(554, 307);
             this.TxtContent.TabIndex = 13;
             this.TxtContent.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             this.TxtContent.ToolTip = "";
@@ -325,10 +325,10 @@ namespace TimeClock.DbOp
             // 
             // buttonEx1
             // 
-            this.buttonEx1.BaseColor = System.Drawing.Color.FromArgb(0x33, 0x4c, 0x5f);
+            this.buttonEx1.BaseColor = System.Drawing.Color.FromArgb(51, 76, 95);
             this.buttonEx1.Location = new System.Drawing.Point(4, 6);
             this.buttonEx1.Name = "buttonEx1";
-            this.buttonEx1.Size = new System.Drawing.Size(0x67, 0x1c);
+            this.buttonEx1.Size = new System.Drawing.Size(103, 28);
             this.buttonEx1.TabIndex = 14;
             this.buttonEx1.Text = "5分钟后提醒";
             this.buttonEx1.UseVisualStyleBackColor = true;
@@ -336,10 +336,10 @@ namespace TimeClock.DbOp
             // 
             // buttonEx2
             // 
-            this.buttonEx2.BaseColor = System.Drawing.Color.FromArgb(0x33, 0x4c, 0x5f);
-            this.buttonEx2.Location = new System.Drawing.Point(0x74, 6);
+            this.buttonEx2.BaseColor = System.Drawing.Color.FromArgb(51, 76, 95);
+            this.buttonEx2.Location = new System.Drawing.Point(116, 6);
             this.buttonEx2.Name = "buttonEx2";
-            this.buttonEx2.Size = new System.Drawing.Size(0x67, 0x1c);
+            this.buttonEx2.Size = new System.Drawing.Size(103, 28);
             this.buttonEx2.TabIndex = 15;
             this.buttonEx2.Text = "10分钟后提醒";
             this.buttonEx2.UseVisualStyleBackColor = true;
@@ -347,33 +347,33 @@ namespace TimeClock.DbOp
             // 
             // buttonEx3
             // 
-            this.buttonEx3.BaseColor = System.Drawing.Color.FromArgb(0x33, 0x4c, 0x5f);
-            this.buttonEx3.Location = new System.Drawing.Point(0x1c4, 6);
+            this.buttonEx3.BaseColor = System.Drawing.Color.FromArgb(51, 76, 95);
+            this.buttonEx3.Location = new System.Drawing.Point(452, 6);
             this.buttonEx3.Name = "buttonEx3";
-            this.buttonEx3.Size = new System.Drawing.Size(0x67, 0x1c);
-            this.buttonEx3.TabIndex = 0x10;
+            this.buttonEx3.Size = new System.Drawing.Size(103, 28);
+            this.buttonEx3.TabIndex = 16;
             this.buttonEx3.Text = "30分钟后提醒";
             this.buttonEx3.UseVisualStyleBackColor = true;
             this.buttonEx3.Click += new System.EventHandler(this.ButtonEx3_Click);
             // 
             // buttonEx4
             // 
-            this.buttonEx4.BaseColor = System.Drawing.Color.FromArgb(0x33, 0x4c, 0x5f);
+            this.buttonEx4.BaseColor = System.Drawing.Color.FromArgb(51, 76, 95);
             this.buttonEx4.Location = new System.Drawing.Point(4, 40);
             this.buttonEx4.Name = "buttonEx4";
-            this.buttonEx4.Size = new System.Drawing.Size(0x67, 0x1c);
-            this.buttonEx4.TabIndex = 0x11;
+            this.buttonEx4.Size = new System.Drawing.Size(103, 28);
+            this.buttonEx4.TabIndex = 17;
             this.buttonEx4.Text = "1小时后提醒";
             this.buttonEx4.UseVisualStyleBackColor = true;
             this.buttonEx4.Click += new System.EventHandler(this.ButtonEx4_Click);
             // 
             // buttonEx5
             // 
-            this.buttonEx5.BaseColor = System.Drawing.Color.FromArgb(0x33, 0x4c, 0x5f);
-            this.buttonEx5.Location = new System.Drawing.Point(0x1c4, 40);
+            this.buttonEx5.BaseColor = System.Drawing.Color.FromArgb(51, 76, 95);
+            this.buttonEx5.Location = new System.Drawing.Point(452, 40);
             this.buttonEx5.Name = "buttonEx5";
-            this.buttonEx5.Size = new System.Drawing.Size(0x67, 0x1c);
-            this.buttonEx5.TabIndex = 0x12;
+            this.buttonEx5.Size = new System.Drawing.Size(103, 28);
+            this.buttonEx5.TabIndex = 18;
             this.buttonEx5.Text = "明早8:40提醒";
             this.toolTip1.SetToolTip(this.buttonEx5, "将在明天早上8点40分进行提醒。");
             this.buttonEx5.UseVisualStyleBackColor = true;
@@ -381,11 +381,11 @@ namespace TimeClock.DbOp
             // 
             // buttonEx6
             // 
-            this.buttonEx6.BaseColor = System.Drawing.Color.FromArgb(0x33, 0x4c, 0x5f);
-            this.buttonEx6.Location = new System.Drawing.Point(0xe4, 40);
+            this.buttonEx6.BaseColor = System.Drawing.Color.FromArgb(51, 76, 95);
+            this.buttonEx6.Location = new System.Drawing.Point(228, 40);
             this.buttonEx6.Name = "buttonEx6";
-            this.buttonEx6.Size = new System.Drawing.Size(0x67, 0x1c);
-            this.buttonEx6.TabIndex = 0x13;
+            this.buttonEx6.Size = new System.Drawing.Size(103, 28);
+            this.buttonEx6.TabIndex = 19;
             this.buttonEx6.Text = "早上下班前提醒";
             this.toolTip1.SetToolTip(this.buttonEx6, "将在早上下班前5分钟进行提醒。");
             this.buttonEx6.UseVisualStyleBackColor = true;
@@ -393,10 +393,10 @@ namespace TimeClock.DbOp
             // 
             // buttonEx7
             // 
-            this.buttonEx7.BaseColor = System.Drawing.Color.FromArgb(0x33, 0x4c, 0x5f);
+            this.buttonEx7.BaseColor = System.Drawing.Color.FromArgb(51, 76, 95);
             this.buttonEx7.Location = new System.Drawing.Point(340, 40);
             this.buttonEx7.Name = "buttonEx7";
-            this.buttonEx7.Size = new System.Drawing.Size(0x67, 0x1c);
+            this.buttonEx7.Size = new System.Drawing.Size(103, 28);
             this.buttonEx7.TabIndex = 20;
             this.buttonEx7.Text = "下午下班前提醒";
             this.toolTip1.SetToolTip(this.buttonEx7, "将在下午下班前5分钟进行提醒。");
@@ -405,33 +405,33 @@ namespace TimeClock.DbOp
             // 
             // buttonEx8
             // 
-            this.buttonEx8.BaseColor = System.Drawing.Color.FromArgb(0x33, 0x4c, 0x5f);
-            this.buttonEx8.Location = new System.Drawing.Point(0x74, 40);
+            this.buttonEx8.BaseColor = System.Drawing.Color.FromArgb(51, 76, 95);
+            this.buttonEx8.Location = new System.Drawing.Point(116, 40);
             this.buttonEx8.Name = "buttonEx8";
-            this.buttonEx8.Size = new System.Drawing.Size(0x67, 0x1c);
-            this.buttonEx8.TabIndex = 0x15;
+            this.buttonEx8.Size = new System.Drawing.Size(103, 28);
+            this.buttonEx8.TabIndex = 21;
             this.buttonEx8.Text = "2小时后提醒";
             this.buttonEx8.UseVisualStyleBackColor = true;
             this.buttonEx8.Click += new System.EventHandler(this.ButtonEx8_Click);
             // 
             // buttonEx9
             // 
-            this.buttonEx9.BaseColor = System.Drawing.Color.FromArgb(0x33, 0x4c, 0x5f);
-            this.buttonEx9.Location = new System.Drawing.Point(0xe4, 6);
+            this.buttonEx9.BaseColor = System.Drawing.Color.FromArgb(51, 76, 95);
+            this.buttonEx9.Location = new System.Drawing.Point(228, 6);
             this.buttonEx9.Name = "buttonEx9";
-            this.buttonEx9.Size = new System.Drawing.Size(0x67, 0x1c);
-            this.buttonEx9.TabIndex = 0x16;
+            this.buttonEx9.Size = new System.Drawing.Size(103, 28);
+            this.buttonEx9.TabIndex = 22;
             this.buttonEx9.Text = "15分钟后提醒";
             this.buttonEx9.UseVisualStyleBackColor = true;
             this.buttonEx9.Click += new System.EventHandler(this.ButtonEx9_Click);
             // 
             // buttonEx10
             // 
-            this.buttonEx10.BaseColor = System.Drawing.Color.FromArgb(0x33, 0x4c, 0x5f);
+            this.buttonEx10.BaseColor = System.Drawing.Color.FromArgb(51, 76, 95);
             this.buttonEx10.Location = new System.Drawing.Point(340, 6);
             this.buttonEx10.Name = "buttonEx10";
-            this.buttonEx10.Size = new System.Drawing.Size(0x67, 0x1c);
-            this.buttonEx10.TabIndex = 0x17;
+            this.buttonEx10.Size = new System.Drawing.Size(103, 28);
+            this.buttonEx10.TabIndex = 23;
             this.buttonEx10.Text = "20分钟后提醒";
             this.buttonEx10.UseVisualStyleBackColor = true;
             this.buttonEx10.Click += new System.EventHandler(this.ButtonEx10_Click);
@@ -441,11 +441,11 @@ namespace TimeClock.DbOp
             this.tabControl1.Controls.Add(this.tabPage1);
             this.tabControl1.Controls.Add(this.tabPage2);
             this.tabControl1.Controls.Add(this.tabPage3);
-            this.tabControl1.Location = new System.Drawing.Point(7, 0x17d);
+            this.tabControl1.Location = new System.Drawing.Point(7, 381);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(0x238, 0x68);
-            this.tabControl1.TabIndex = 0x18;
+            this.tabControl1.Size = new System.Drawing.Size(568, 104);
+            this.tabControl1.TabIndex = 24;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.TabControl1_SelectedIndexChanged);
             // 
             // tabPage1
@@ -460,10 +460,10 @@ namespace TimeClock.DbOp
             this.tabPage1.Controls.Add(this.buttonEx7);
             this.tabPage1.Controls.Add(this.buttonEx5);
             this.tabPage1.Controls.Add(this.buttonEx6);
-            this.tabPage1.Location = new System.Drawing.Point(4, 0x16);
+            this.tabPage1.Location = new System.Drawing.Point(4, 22);
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage1.Size = new System.Drawing.Size(560, 0x4e);
+            this.tabPage1.Size = new System.Drawing.Size(560, 78);
             this.tabPage1.TabIndex = 0;
             this.tabPage1.Text = "常用时间";
             this.tabPage1.UseVisualStyleBackColor = true;
@@ -473,20 +473,20 @@ namespace TimeClock.DbOp
             this.tabPage2.Controls.Add(this.BtnMinuteOK);
             this.tabPage2.Controls.Add(this.label3);
             this.tabPage2.Controls.Add(this.NumMinute);
-            this.tabPage2.Location = new System.Drawing.Point(4, 0x16);
+            this.tabPage2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage2.Size = new System.Drawing.Size(560, 0x4e);
+            this.tabPage2.Size = new System.Drawing.Size(560, 78);
             this.tabPage2.TabIndex = 1;
             this.tabPage2.Text = "指定分钟";
             this.tabPage2.UseVisualStyleBackColor = true;
             // 
             // BtnMinuteOK
             // 
-            this.BtnMinuteOK.BaseColor = System.Drawing.Color.FromArgb(0x33, 0x4c, 0x5f);
-            this.BtnMinuteOK.Location = new System.Drawing.Point(0xb8, 0x17);
+            this.BtnMinuteOK.BaseColor = System.Drawing.Color.FromArgb(51, 76, 95);
+            this.BtnMinuteOK.Location = new System.Drawing.Point(184, 23);
             this.BtnMinuteOK.Name = "BtnMinuteOK";
-            this.BtnMinuteOK.Size = new System.Drawing.Size(0x3b, 0x1c);
+            this.BtnMinuteOK.Size = new System.Drawing.Size(59, 28);
             this.BtnMinuteOK.TabIndex = 15;
             this.BtnMinuteOK.Text = "确认";
             this.BtnMinuteOK.UseVisualStyleBackColor = true;
@@ -495,20 +495,20 @@ namespace TimeClock.DbOp
             // label3
             // 
             this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(0x71, 0x1f);
+            this.label3.Location = new System.Drawing.Point(113, 31);
             this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(0x41, 12);
+            this.label3.Size = new System.Drawing.Size(65, 12);
             this.label3.TabIndex = 1;
             this.label3.Text = "分钟后提醒";
             // 
             // NumMinute
             // 
-            this.NumMinute.Font = new System.Drawing.Font("宋体", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0x86);
-            this.NumMinute.Location = new System.Drawing.Point(0x16, 0x16);
-            this.NumMinute.Maximum = new decimal(new int[] { 0x2710, 0, 0, 0 });
+            this.NumMinute.Font = new System.Drawing.Font("宋体", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)134);
+            this.NumMinute.Location = new System.Drawing.Point(22, 22);
+            this.NumMinute.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
             this.NumMinute.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             this.NumMinute.Name = "NumMinute";
-            this.NumMinute.Size = new System.Drawing.Size(0x52, 0x1d);
+            this.NumMinute.Size = new System.Drawing.Size(82, 29);
             this.NumMinute.TabIndex = 0;
             this.NumMinute.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.NumMinute.Value = new decimal(new int[] { 5, 0, 0, 0 });
@@ -520,21 +520,21 @@ namespace TimeClock.DbOp
             this.tabPage3.Controls.Add(this.BtnTimeOK);
             this.tabPage3.Controls.Add(this.label4);
             this.tabPage3.Controls.Add(this.dateTimePicker1);
-            this.tabPage3.Location = new System.Drawing.Point(4, 0x16);
+            this.tabPage3.Location = new System.Drawing.Point(4, 22);
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage3.Size = new System.Drawing.Size(560, 0x4e);
+            this.tabPage3.Size = new System.Drawing.Size(560, 78);
             this.tabPage3.TabIndex = 2;
             this.tabPage3.Text = "指定时间";
             this.tabPage3.UseVisualStyleBackColor = true;
             // 
             // BtnTimeOK
             // 
-            this.BtnTimeOK.BaseColor = System.Drawing.Color.FromArgb(0x33, 0x4c, 0x5f);
-            this.BtnTimeOK.Location = new System.Drawing.Point(0xb2, 0x16);
+            this.BtnTimeOK.BaseColor = System.Drawing.Color.FromArgb(51, 76, 95);
+            this.BtnTimeOK.Location = new System.Drawing.Point(178, 22);
             this.BtnTimeOK.Name = "BtnTimeOK";
-            this.BtnTimeOK.Size = new System.Drawing.Size(0x3b, 0x1c);
-            this.BtnTimeOK.TabIndex = 0x10;
+            this.BtnTimeOK.Size = new System.Drawing.Size(59, 28);
+            this.BtnTimeOK.TabIndex = 16;
             this.BtnTimeOK.Text = "确认";
             this.BtnTimeOK.UseVisualStyleBackColor = true;
             this.BtnTimeOK.Click += new System.EventHandler(this.BtnTimeOK_Click);
@@ -542,28 +542,28 @@ namespace TimeClock.DbOp
             // label4
             // 
             this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(0x6b, 0x1f);
+            this.label4.Location = new System.Drawing.Point(107, 31);
             this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(0x35, 12);
+            this.label4.Size = new System.Drawing.Size(53, 12);
             this.label4.TabIndex = 2;
             this.label4.Text = "进行提醒";
             // 
             // dateTimePicker1
             // 
             this.dateTimePicker1.CustomFormat = "HH:mm";
-            this.dateTimePicker1.Font = new System.Drawing.Font("宋体", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0x86);
+            this.dateTimePicker1.Font = new System.Drawing.Font("宋体", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)134);
             this.dateTimePicker1.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.dateTimePicker1.Location = new System.Drawing.Point(0x16, 0x16);
+            this.dateTimePicker1.Location = new System.Drawing.Point(22, 22);
             this.dateTimePicker1.Name = "dateTimePicker1";
             this.dateTimePicker1.ShowUpDown = true;
-            this.dateTimePicker1.Size = new System.Drawing.Size(0x4f, 0x1d);
+            this.dateTimePicker1.Size = new System.Drawing.Size(79, 29);
             this.dateTimePicker1.TabIndex = 0;
             // 
             // FrmQuickAdd
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(0x242, 0x1e6);
+            this.ClientSize = new System.Drawing.Size(578, 486);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.TxtContent);
             this.Controls.Add(this.label1);
