@@ -106,7 +106,7 @@ namespace TimeClock.DbOp
             quadaDex.Storage s = new quadaDex.Storage();
             s.LoadFromXMLText(Setting.SettingXML);
             s.SelectNode2("id", "Setting");
-            string hourOn = s.GetAttrValue("HourOn", "") as string;
+            string hourOn = s.GetAttrValue("HourOn", "");
             DateTime CurrDate = s.GetAttrValue("CurrDate", DateTime.Now);
 
             int currweekcount = RyDate.GetWeekCount(CurrDate, DateTime.Now);
@@ -203,22 +203,21 @@ namespace TimeClock.DbOp
             s.SetAttrValue("CurrDate", RyDate.GetWeekInfo(DateTime.Now.Date.AddDays(-7 * (currweekcount - 1))).startDate);
 
             string hourOn = "";
-            string[] b = new string[24];
+            string[] hourFlags = new string[24];
             for (int i = 0; i < PnlHours.Controls.Count; i++)
             {
-                Control d = PnlHours.Controls[i];
-                CheckBox chk = d as CheckBox;
+                CheckBox chk = PnlHours.Controls[i] as CheckBox;
                 if (chk == null)
                 {
                     continue;
                 }
 
-                b[chk.Tag.ToInt()] = chk.Checked ? "1" : "0";
+                hourFlags[chk.Tag.ToInt()] = chk.Checked ? "1" : "0";
             }
 
-            for (int i = 0; i < b.Length; i++)
+            for (int i = 0; i < hourFlags.Length; i++)
             {
-                hourOn += b[i] == "1" ? "1" : "0";
+                hourOn += hourFlags[i] == "1" ? "1" : "0";
             }
 
             s.SetAttrValue("HourOn", hourOn);

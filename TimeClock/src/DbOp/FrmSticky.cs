@@ -591,10 +591,10 @@ namespace TimeClock.DbOp
                     {
                     }
 
-                    quadaDex.Storage x_xml = new quadaDex.Storage(drow["Setting"].ToString());
-                    x_xml.SelectNodeBySet();
-                    this.Location = new Point(x_xml.GetAttrValue("Left", 0), x_xml.GetAttrValue("Top", 0));
-                    this.Size = new Size(x_xml.GetAttrValue("Width", 0), x_xml.GetAttrValue("Height", 0));
+                    quadaDex.Storage inixml = new quadaDex.Storage(drow["Setting"].ToString());
+                    inixml.SelectNodeBySet();
+                    this.Location = new Point(inixml.GetAttrValue("Left", 0), inixml.GetAttrValue("Top", 0));
+                    this.Size = new Size(inixml.GetAttrValue("Width", 0), inixml.GetAttrValue("Height", 0));
                     if (this.Height < 50)
                     {
                         this.Height = 300;
@@ -614,18 +614,18 @@ namespace TimeClock.DbOp
                         this.Left = r.Right - this.Width;
                     if (this.Left < 0)
                         this.Left = 0;
-                    this.TopMost = x_xml.GetAttrValue("TopMost", false);
+                    this.TopMost = inixml.GetAttrValue("TopMost", false);
                     置顶显示ToolStripMenuItem.Checked = this.TopMost;
-                    this.Opacity = x_xml.GetAttrValue("Opacity", 0d);
+                    this.Opacity = inixml.GetAttrValue("Opacity", 0d);
                     try
                     {
-                        StickyBackColor = System.Drawing.ColorTranslator.FromHtml(x_xml.GetAttrValue("StickyBackColor"));
+                        StickyBackColor = System.Drawing.ColorTranslator.FromHtml(inixml.GetAttrValue("StickyBackColor"));
                     }
                     catch
                     {
 
                     }
-                    靠边隐藏ToolStripMenuItem.Checked = x_xml.GetAttrValue("PullOverHide", true);
+                    靠边隐藏ToolStripMenuItem.Checked = inixml.GetAttrValue("PullOverHide", true);
                 }
             
         }
@@ -713,9 +713,9 @@ namespace TimeClock.DbOp
             {
                 Win32.POINT cPoint = new Win32.POINT() { x = Cursor.Position.X, y = Cursor.Position.Y };
                 System.Drawing.Rectangle rt = new System.Drawing.Rectangle(this.Left, this.Top, this.Left + this.Width, this.Top + this.Height);
-                bool m_isOnForm = PtInRect(ref rt, new Point(cPoint.x, cPoint.y));
-                Screen m_mScreen = Screen.FromControl(this);
-                if (m_isOnForm)//在窗体范围内
+                bool isOnForm = PtInRect(ref rt, new Point(cPoint.x, cPoint.y));
+                Screen screen = Screen.FromControl(this);
+                if (isOnForm)//在窗体范围内
                 {
                     if (IsMini)
                     {
@@ -729,9 +729,9 @@ namespace TimeClock.DbOp
                         {
                             this.Left = 0;
                         }
-                        else if (this.Right > m_mScreen.WorkingArea.Width)
+                        else if (this.Right > screen.WorkingArea.Width)
                         {
-                            this.Left = m_mScreen.WorkingArea.Width - this.Width;
+                            this.Left = screen.WorkingArea.Width - this.Width;
                         }
                     }
                 }
@@ -739,7 +739,7 @@ namespace TimeClock.DbOp
                 {
                     if (!IsMini)
                     {
-                        if (this.Top < m_mScreen.WorkingArea.Top + 5)
+                        if (this.Top < screen.WorkingArea.Top + 5)
                         {
                             SaveSize();
                             SaveSticky();
@@ -747,7 +747,7 @@ namespace TimeClock.DbOp
                             this.Height = 8;
                             this.Top = 0;
                         }
-                        else if (this.Left < m_mScreen.WorkingArea.Left + 5)
+                        else if (this.Left < screen.WorkingArea.Left + 5)
                         {
                             SaveSize();
                             SaveSticky();
@@ -755,13 +755,13 @@ namespace TimeClock.DbOp
                             this.Width = 8;
                             this.Left = 0;
                         }
-                        else if (this.Right > (m_mScreen.WorkingArea.Right - 5))
+                        else if (this.Right > (screen.WorkingArea.Right - 5))
                         {
                             SaveSize();
                             SaveSticky();
                             IsMini = true;
                             this.Width = 8;
-                            this.Left = m_mScreen.WorkingArea.Width - this.Width;
+                            this.Left = screen.WorkingArea.Width - this.Width;
 
                         }
                     }
