@@ -127,7 +127,7 @@ public class FireTests
             foreach (Form f in tips)
             {
                 f.Show();
-                Ui.Set(f, "_CloseMinute", 3);
+                Ui.Set(f, "_CloseSecond", 3);
             }
             Ui.Run(() => tips.All(f => f.IsDisposed || !f.Visible));
         }

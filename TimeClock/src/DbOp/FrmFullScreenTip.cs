@@ -18,7 +18,7 @@ namespace TimeClock.DbOp
         public String gif_path { get; set; } = "";
 
         SoundPlay sound = new SoundPlay();
-        int _CloseMinute = -1;
+        int _CloseSecond = -1;
         bool _HaveCloseMinute = false;
 
         public FrmFullScreenTip() {
@@ -47,7 +47,7 @@ namespace TimeClock.DbOp
             for (int i = 0; i < contextMenuStrip1.Items.Count; i++) {
                 contextMenuStrip1.Items[i].Click += new EventHandler(FrmFullScreenTip_Click);
             }
-            _CloseMinute = Obvitec_Info.AutoCloseMinute * 60;
+            _CloseSecond = Obvitec_Info.AutoCloseMinute * 60;
             _HaveCloseMinute = Obvitec_Info.AutoCloseMinute > 0;
             if (!_HaveCloseMinute) {
                 LblCloseTime.Visible = false;
@@ -214,7 +214,6 @@ namespace TimeClock.DbOp
         #region 菜单
         void FrmFullScreenTip_Click(object sender, EventArgs e) {
             ToolStripItem tsi = (ToolStripItem)sender;
-            quadaDexDb.DataProvider ord = new quadaDexDb.DataProvider();
             quadaDexDb.IDbInterface db = Obvitec_Db.CreateDataProvider(Obvitec_Db.dataType);
             if (db.ConnDb(Obvitec_Db.SQLConnStr) == 1) {
                 switch (tsi.Tag.GetType().ToString()) {
@@ -256,13 +255,13 @@ namespace TimeClock.DbOp
             if (h > 0) {
                 v = h.ToString() + "小时";
             }
-            int m2 = (size - h * 3600) / 60;
-            if (m2 > 0) {
-                v = v + m2.ToString() + "分钟";
+            int m = (size - h * 3600) / 60;
+            if (m > 0) {
+                v = v + m.ToString() + "分钟";
             }
-            int m3 = size - h * 3600 - m2 * 60;
-            if (m3 > 0) {
-                v = v + m3.ToString() + "秒";
+            int s = size - h * 3600 - m * 60;
+            if (s > 0) {
+                v = v + s.ToString() + "秒";
             }
             return v;
         }
@@ -270,9 +269,9 @@ namespace TimeClock.DbOp
         private void timer1_Tick(object sender, EventArgs e) {
             LblTime.Text = DateTime.Now.ToString("HH:mm:ss");
             if (_HaveCloseMinute) {
-                _CloseMinute--;
-                if (_CloseMinute > 0) {
-                    LblCloseTime.Text = "本界面将在 " + GetSecondStr(_CloseMinute) + " 后关闭";
+                _CloseSecond--;
+                if (_CloseSecond > 0) {
+                    LblCloseTime.Text = "本界面将在 " + GetSecondStr(_CloseSecond) + " 后关闭";
                 } else {
                     timer1.Enabled = false;
                     Close();

@@ -29,7 +29,6 @@ namespace TimeClock.DbOp
             tableModel1.Rows.Clear();
             tableModel1.Selections.Clear();
 
-            quadaDexDb.DataProvider dp1 = new quadaDexDb.DataProvider();
             quadaDexDb.IDbInterface i_Db = Obvitec_Db.CreateDataProvider(Obvitec_Db.dataType);
             if (i_Db.ConnDb(Obvitec_Db.Holidays_ConnStr) == 1)
             {
@@ -189,7 +188,6 @@ namespace TimeClock.DbOp
         {
             string addSQL = whereSQL;
 
-            quadaDexDb.DataProvider dp = new quadaDexDb.DataProvider();
             quadaDexDb.IDbInterface i_Db = Obvitec_Db.CreateDataProvider(Obvitec_Db.dataType);
             if (i_Db.ConnDb(Obvitec_Db.Holidays_ConnStr) == 1)
             {
@@ -252,7 +250,6 @@ namespace TimeClock.DbOp
             {
                 return;
             }
-            quadaDexDb.DataProvider dp = new quadaDexDb.DataProvider();
             quadaDexDb.IDbInterface i_Db = Obvitec_Db.CreateDataProvider(Obvitec_Db.dataType);
             if (i_Db.ConnDb(Obvitec_Db.Holidays_ConnStr) == 1)
             {

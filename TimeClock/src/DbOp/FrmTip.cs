@@ -11,7 +11,7 @@ public partial class FrmTip : Form
 {
 	private SoundPlay sound = new SoundPlay();
 
-	private int _CloseMinute = -1;
+	private int _CloseSecond = -1;
 
 	private bool _HaveCloseMinute = false;
 
@@ -65,13 +65,13 @@ public partial class FrmTip : Form
 		isProcUse = true;
 		ryComboBox1.SelectedIndex = 0;
 		LblTimeStr.Text = "弹窗时间:" + DateTime.Now.ToString("yyyy年MM月dd日 HH:mm");
-		_CloseMinute = Obvitec_Info.AutoCloseMinute * 60;
+		_CloseSecond = Obvitec_Info.AutoCloseMinute * 60;
 		_HaveCloseMinute = Obvitec_Info.AutoCloseMinute > 0;
 		if (!_HaveCloseMinute)
 		{
 			LblCloseTime.Visible = false;
 		}
-		sound.Volume = (float)Obvitec_Info.MusicVolume / 100f;
+		sound.Volume = Obvitec_Info.MusicVolume / 100f;
 		isProcUse = false;
 	}
 
@@ -105,7 +105,6 @@ public partial class FrmTip : Form
 			return;
 		}
 		NextTipInfo ninfo = (NextTipInfo)ryComboBox1.SelectedItem;
-		DataProvider dp = new DataProvider();
 		IDbInterface IDB = Obvitec_Db.CreateDataProvider(Obvitec_Db.dataType);
 		if (IDB.ConnDb(Obvitec_Db.SQLConnStr) == 1 && ninfo.minute != 0)
 		{
@@ -124,10 +123,10 @@ public partial class FrmTip : Form
 	{
 		if (_HaveCloseMinute)
 		{
-			_CloseMinute--;
-			if (_CloseMinute > 0)
+			_CloseSecond--;
+			if (_CloseSecond > 0)
 			{
-				LblCloseTime.Text = "本界面将在 " + GetSecondStr(_CloseMinute) + " 后关闭";
+				LblCloseTime.Text = "本界面将在 " + GetSecondStr(_CloseSecond) + " 后关闭";
 				return;
 			}
 			timer1.Enabled = false;
