@@ -5,7 +5,7 @@ using NAudio.Wave;
 namespace TimeClock.API
 {
     /// <summary>
-    /// 播放声音: plays a sound file with NAudio. Play waits until the sound ends, PlaySync returns at
+    /// 播放声音: plays a sound file with NAudio. Play waits until the sound ends, PlayAsync returns at
     /// once; both raise OnPlayEnd at the end. Where no output device opens, the playback ends at once.
     /// </summary>
     public class SoundPlay
@@ -28,7 +28,7 @@ namespace TimeClock.API
             }
         }
 
-        public void PlaySync(string path)
+        public void PlayAsync(string path)
         {
             Start(path, null);
         }

@@ -340,7 +340,7 @@ namespace TimeClock.DbOp
             {
                 BtnTestMusic.Text = "停止";
                 sound.Volume = (float)NumMusicVolume.Value / 100f;
-                sound.PlaySync(Obvitec_Info.SysDbFolder + "\\animation\\sound\\默认提醒.wav");
+                sound.PlayAsync(Obvitec_Info.SysDbFolder + "\\animation\\sound\\默认提醒.wav");
 
             }
         }
