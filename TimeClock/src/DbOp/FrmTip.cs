@@ -24,7 +24,7 @@ public partial class FrmTip : Form
 	public FrmTip()
 	{
 		InitializeComponent();
-		ryComboBox1.Items.AddRange(new object[7]
+		ryComboBox1.Items.AddRange(new object[]
 		{
 			new NextTipInfo
 			{
