@@ -655,7 +655,7 @@ namespace TimeClock
                                     sd.AddField("NextTipTime", tmp_next);
                                     int EarlierMinute = dr["EarlierMinute"].ToInt();
                                     //如果只执行一次，则关闭提醒
-                                    if(dr["modtype"].ToInt() == TipType.tip_thetime)
+                                    if(dr["modtype"].ToInt()==TipType.tip_thetime)
                                     {
                                         if(EarlierMinute==0||
                                             dr["EarlierTipTime"].ToDateTime(DateTime.Now.AddYears(-10)) != dt_now_new)
